@@ -14,6 +14,7 @@ namespace Host
         private static void Main(string[] args)
         {
             Application.EnableVisualStyles();
+            Application.ThreadException += (s, e) => Ice.Lib.ExceptionBox.Show(e.Exception);
             ApplicationContext context = new ApplicationContext();
             int open = 0;
             ProcessCaller.FormLaunched += form =>

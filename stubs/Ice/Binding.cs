@@ -30,6 +30,10 @@ namespace Ice.Lib.Framework
         public static void Attach(EpiTransaction trans, Control control, EpiDataView view, string column)
         {
             EpiTextBox text = control as EpiTextBox;
+            if (text != null)
+            {
+                text.BoundTrans = trans;
+            }
             if (text != null && !text.EpiKeyField)
             {
                 text.Validated += (s, e) => WriteBack(trans, control, view, column, text.Text);
@@ -102,6 +106,12 @@ namespace Ice.Lib.Framework
             string column;
             if (!trans.TryGetView(BindingOf(control), out view, out column))
             {
+                return;
+            }
+            EpiTextBox box = control as EpiTextBox;
+            if (box != null && box.InValidation)
+            {
+                box.RefreshSkipped = true;
                 return;
             }
             object value = view.HasRow && column != null && view.dataView.Table.Columns.Contains(column) ? view.dataView[view.Row][column] : null;
@@ -245,6 +255,10 @@ namespace Ice.Lib.Framework
                 {
                     BeginInvoke(new Action(CheckUserMove));
                 }
+                else if (!syncing)
+                {
+                    CheckUserMove();
+                }
             };
             CellEndEdit += (s, e) =>
             {
@@ -317,7 +331,7 @@ namespace Ice.Lib.Framework
                 {
                     return;
                 }
-                DataGridViewColumn first = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                DataGridViewColumn first = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
                 if (first != null)
                 {
                     CurrentCell = Rows[view.Row].Cells[first.Index];

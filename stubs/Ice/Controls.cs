@@ -73,6 +73,32 @@ namespace Ice.Lib.Framework
             set { Text = value == null ? string.Empty : value.ToString(); }
         }
 
+        internal EpiTransaction BoundTrans;
+        internal bool InValidation;
+        internal bool RefreshSkipped;
+
+        /// <summary>
+        /// The box keeps what the user typed while its Validating handlers run; a refresh that
+        /// came meanwhile is shown once they accept the entry.
+        /// </summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            InValidation = true;
+            RefreshSkipped = false;
+            try
+            {
+                base.OnValidating(e);
+            }
+            finally
+            {
+                InValidation = false;
+            }
+            if (RefreshSkipped && !e.Cancel && BoundTrans != null)
+            {
+                Binder.Show(BoundTrans, this);
+            }
+        }
+
         public void BeginInit() { }
 
         public void EndInit() { }

@@ -79,11 +79,16 @@ namespace Ice.Lib.ExtendedProps
         }
 
         /// <summary>
-        /// Evaluates the condition on the current row of the owner view, or of the view named in
-        /// "View.Column". A name that is no column is compared as a literal; no current row reads "".
+        /// Evaluates the condition, only while the owner view has a current row, on that row or on
+        /// the current row of the view named in "View.Column". A name that is no column is compared
+        /// as a literal; another view without a current row reads "".
         /// </summary>
         internal bool Evaluate(EpiTransaction trans, EpiDataView owner)
         {
+            if (!owner.HasRow)
+            {
+                return false;
+            }
             EpiDataView view = owner;
             string col = column;
             int dot = column.IndexOf('.');

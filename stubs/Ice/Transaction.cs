@@ -361,13 +361,16 @@ namespace Ice.Lib.Framework
                     {
                         foreach (string binding in action.Bindings)
                         {
-                            if (!styles.ContainsKey(binding))
-                            {
-                                styles[binding] = new HashSet<SettingStyle>();
-                            }
-                            styles[binding].Add(action.Style);
+                            AddStyle(styles, binding, action.Style);
                         }
                     }
+                }
+            }
+            foreach (EpiDataView view in EpiDataViews.Values.Where(v => v.dataView != null))
+            {
+                foreach (DataColumn column in view.dataView.Table.Columns.Cast<DataColumn>().Where(c => Convert.ToString(c.ExtendedProperties["ReadOnly"]) == "True"))
+                {
+                    AddStyle(styles, view.ViewName + "." + column.ColumnName, SettingStyle.ReadOnly);
                 }
             }
             foreach (EpiDataView view in EpiDataViews.Values)
@@ -375,21 +378,17 @@ namespace Ice.Lib.Framework
                 foreach (KeyValuePair<string, ControlSettings> manual in view.ManualSettings)
                 {
                     string binding = view.ViewName + "." + manual.Key;
-                    if (!styles.ContainsKey(binding))
-                    {
-                        styles[binding] = new HashSet<SettingStyle>();
-                    }
                     if (!manual.Value.IsEnabled)
                     {
-                        styles[binding].Add(SettingStyle.Disabled);
+                        AddStyle(styles, binding, SettingStyle.Disabled);
                     }
                     if (manual.Value.IsReadOnly)
                     {
-                        styles[binding].Add(SettingStyle.ReadOnly);
+                        AddStyle(styles, binding, SettingStyle.ReadOnly);
                     }
                     if (!manual.Value.IsVisible)
                     {
-                        styles[binding].Add(SettingStyle.Invisible);
+                        AddStyle(styles, binding, SettingStyle.Invisible);
                     }
                 }
             }
@@ -406,6 +405,15 @@ namespace Ice.Lib.Framework
                     grid.ApplyColumnStyles(view, styles);
                 }
             }
+        }
+
+        private static void AddStyle(Dictionary<string, HashSet<SettingStyle>> styles, string binding, SettingStyle style)
+        {
+            if (!styles.ContainsKey(binding))
+            {
+                styles[binding] = new HashSet<SettingStyle>();
+            }
+            styles[binding].Add(style);
         }
     }
 

@@ -3,7 +3,6 @@
 // area; on EndInit each tab group becomes a TabControl there (one page per pane, named by the
 // pane's key) and any other pane's control fills its area.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -25,16 +24,13 @@ namespace Infragistics.Win.UltraWinDock
     {
         VerticalSplit,
         HorizontalSplit,
-        TabGroup,
-        SlidingGroup
+        TabGroup
     }
 
     public enum Location
     {
         Top,
-        Bottom,
-        Left,
-        Right
+        Bottom
     }
 
     public enum DockAreaLayoutStyle
@@ -56,16 +52,10 @@ namespace Infragistics.Win.UltraWinDock
 
     public abstract class DockablePaneBase
     {
-        protected DockablePaneBase()
-        {
-            Settings = new PaneSettings();
-        }
-
         public string Key { get; set; }
         public string Text { get; set; }
-        public string TextTab { get; set; }
         public Size Size { get; set; }
-        public PaneSettings Settings { get; private set; }
+        public PaneSettings Settings { get; } = new PaneSettings();
     }
 
     public class DockableControlPane : DockablePaneBase
@@ -77,53 +67,9 @@ namespace Infragistics.Win.UltraWinDock
         public Control Control { get; set; }
         public Rectangle OriginalControlBounds { get; set; }
 
-        internal string Caption
+        internal bool Matches(string key)
         {
-            get
-            {
-                string text = !string.IsNullOrEmpty(TextTab) ? TextTab : Text;
-                return !string.IsNullOrEmpty(text) ? text : Key ?? (Control != null ? Control.Name : "");
-            }
-        }
-    }
-
-    public class DockablePanesCollection : IEnumerable<DockablePaneBase>
-    {
-        private readonly List<DockablePaneBase> items = new List<DockablePaneBase>();
-
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        public DockablePaneBase this[int index]
-        {
-            get { return items[index]; }
-        }
-
-        public DockablePaneBase this[string key]
-        {
-            get { return items.FirstOrDefault(p => p.Key == key); }
-        }
-
-        public void Add(DockablePaneBase pane)
-        {
-            items.Add(pane);
-        }
-
-        public void AddRange(DockablePaneBase[] panes)
-        {
-            items.AddRange(panes);
-        }
-
-        public IEnumerator<DockablePaneBase> GetEnumerator()
-        {
-            return items.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
+            return (Key != null && Key == key) || (Control != null && Control.Name == key);
         }
     }
 
@@ -132,60 +78,31 @@ namespace Infragistics.Win.UltraWinDock
         public DockAreaPane(DockedLocation location, Guid id)
         {
             DockedLocation = location;
-            Panes = new DockablePanesCollection();
         }
 
-        public DockedLocation DockedLocation { get; private set; }
+        public DockedLocation DockedLocation { get; }
         public ChildPaneStyle ChildPaneStyle { get; set; }
         public Guid DockedBefore { get; set; }
-        public DockablePanesCollection Panes { get; private set; }
+        public KeyedItems<DockablePaneBase> Panes { get; } = new KeyedItems<DockablePaneBase>(p => p.Key);
         public Size UnfilledSize { get; set; }
         public Point FloatingLocation { get; set; }
     }
 
-    public class DockAreasCollection : IEnumerable<DockAreaPane>
-    {
-        private readonly List<DockAreaPane> items = new List<DockAreaPane>();
-
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        public DockAreaPane this[int index]
-        {
-            get { return items[index]; }
-        }
-
-        public void Add(DockAreaPane area)
-        {
-            items.Add(area);
-        }
-
-        public void AddRange(DockAreaPane[] areas)
-        {
-            items.AddRange(areas);
-        }
-
-        public IEnumerator<DockAreaPane> GetEnumerator()
-        {
-            return items.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
-        }
-    }
-
-    // The containers the designers place the panes' controls in; plain panels here.
+    // The containers the designers place the panes' controls in; plain panels here. A dockable
+    // window shows only while it holds a control.
     public class DockableWindow : Panel
     {
+        public DockableWindow()
+        {
+            Visible = false;
+        }
+
         public UltraDockManager Owner { get; set; }
 
-        protected override Size DefaultSize
+        protected override void OnControlAdded(ControlEventArgs e)
         {
-            get { return Size.Empty; }
+            base.OnControlAdded(e);
+            Visible = true;
         }
     }
 
@@ -197,11 +114,7 @@ namespace Infragistics.Win.UltraWinDock
     public class UnpinnedTabArea : Panel
     {
         public UltraDockManager Owner { get; set; }
-
-        protected override Size DefaultSize
-        {
-            get { return Size.Empty; }
-        }
+        protected override Size DefaultSize => Size.Empty;
     }
 
     public class AutoHideControl : Panel
@@ -212,71 +125,52 @@ namespace Infragistics.Win.UltraWinDock
         }
 
         public UltraDockManager Owner { get; set; }
-
-        protected override Size DefaultSize
-        {
-            get { return Size.Empty; }
-        }
+        protected override Size DefaultSize => Size.Empty;
     }
 
     public class UltraDockManager : Component, ISupportInitialize
     {
-        private readonly List<KeyValuePair<TabControl, List<DockableControlPane>>> groups =
-            new List<KeyValuePair<TabControl, List<DockableControlPane>>>();
+        private static readonly DockStyle[] docks =
+        {
+            DockStyle.Fill, DockStyle.Left, DockStyle.Right, DockStyle.Top, DockStyle.Bottom
+        };
+
+        // The tab groups built; each page's Tag is its pane.
+        private readonly List<TabControl> groups = new List<TabControl>();
         private readonly List<DockableControlPane> placed = new List<DockableControlPane>();
 
         public UltraDockManager()
         {
-            DefaultGroupSettings = new GroupSettings();
-            DefaultPaneSettings = new PaneSettings();
-            DockAreas = new DockAreasCollection();
-            ShowCloseButton = true;
         }
 
-        public UltraDockManager(IContainer container) : this()
+        public UltraDockManager(IContainer container)
         {
-            if (container != null)
-            {
-                container.Add(this);
-            }
+            container?.Add(this);
         }
 
-        public GroupSettings DefaultGroupSettings { get; private set; }
-        public PaneSettings DefaultPaneSettings { get; private set; }
-        public DockAreasCollection DockAreas { get; private set; }
+        public GroupSettings DefaultGroupSettings { get; } = new GroupSettings();
+        public PaneSettings DefaultPaneSettings { get; } = new PaneSettings();
+        public KeyedItems<DockAreaPane> DockAreas { get; } = new KeyedItems<DockAreaPane>(a => a.Key);
         public Control HostControl { get; set; }
         public DockAreaLayoutStyle LayoutStyle { get; set; }
-        public bool ShowCloseButton { get; set; }
+        public bool ShowCloseButton { get; set; } = true;
 
         // Pane key of the selected tab of the first tab group; null when there is none.
-        public string ActivePaneKey
-        {
-            get
-            {
-                foreach (var group in groups)
-                {
-                    int index = group.Key.SelectedIndex;
-                    return index >= 0 && index < group.Value.Count ? group.Value[index].Key : null;
-                }
-                return null;
-            }
-        }
+        public string ActivePaneKey => (groups.FirstOrDefault()?.SelectedTab?.Tag as DockableControlPane)?.Key;
 
-        // Selects the tab of the pane with that key, or whose control has that name.
+        // Selects the tab of the pane with that key, or whose control has that name; false if none.
         public bool ActivatePane(string key)
         {
-            foreach (var group in groups)
+            foreach (TabControl tabs in groups)
             {
-                for (int i = 0; i < group.Value.Count; i++)
+                TabPage page = tabs.TabPages.Cast<TabPage>().FirstOrDefault(p => ((DockableControlPane)p.Tag).Matches(key));
+                if (page != null)
                 {
-                    if (Matches(group.Value[i], key))
-                    {
-                        group.Key.SelectedIndex = i;
-                        return true;
-                    }
+                    tabs.SelectedTab = page;
+                    return true;
                 }
             }
-            return placed.Any(p => Matches(p, key));
+            return placed.Any(p => p.Matches(key));
         }
 
         public void BeginInit()
@@ -289,11 +183,7 @@ namespace Infragistics.Win.UltraWinDock
             {
                 List<DockableControlPane> panes = area.Panes.OfType<DockableControlPane>()
                     .Where(p => p.Control != null && !placed.Contains(p)).ToList();
-                if (panes.Count == 0)
-                {
-                    continue;
-                }
-                Control holder = FindHolder(area, panes[0].Control);
+                Control holder = panes.Count > 0 ? FindHolder(area, panes[0].Control) : null;
                 if (holder == null)
                 {
                     continue;
@@ -301,31 +191,26 @@ namespace Infragistics.Win.UltraWinDock
                 holder.SuspendLayout();
                 if (area.ChildPaneStyle == ChildPaneStyle.TabGroup)
                 {
-                    var tabs = new TabControl();
-                    tabs.Dock = DockStyle.Fill;
-                    tabs.Alignment = DefaultGroupSettings.TabLocation == Location.Bottom
-                        ? TabAlignment.Bottom : TabAlignment.Top;
+                    var tabs = new TabControl { Dock = DockStyle.Fill };
+                    tabs.Alignment = DefaultGroupSettings.TabLocation == Location.Bottom ? TabAlignment.Bottom : TabAlignment.Top;
                     foreach (DockableControlPane pane in panes)
                     {
-                        var page = new TabPage(pane.Caption);
+                        var page = new TabPage(!string.IsNullOrEmpty(pane.Text) ? pane.Text : pane.Key ?? pane.Control.Name);
                         page.Name = pane.Key ?? "";
+                        page.Tag = pane;
                         Move(pane.Control, page);
                         tabs.TabPages.Add(page);
                     }
                     holder.Controls.Add(tabs);
                     tabs.BringToFront();
-                    groups.Add(new KeyValuePair<TabControl, List<DockableControlPane>>(tabs, panes));
+                    groups.Add(tabs);
                 }
                 else
                 {
-                    foreach (DockableControlPane pane in panes)
-                    {
-                        Move(pane.Control, holder);
-                    }
+                    panes.ForEach(p => Move(p.Control, holder));
                 }
                 placed.AddRange(panes);
-                foreach (DockableWindow empty in holder.Controls.OfType<DockableWindow>()
-                    .Where(w => w.Controls.Count == 0).ToList())
+                foreach (DockableWindow empty in holder.Controls.OfType<DockableWindow>().Where(w => w.Controls.Count == 0).ToList())
                 {
                     holder.Controls.Remove(empty);
                     empty.Dispose();
@@ -334,17 +219,9 @@ namespace Infragistics.Win.UltraWinDock
             }
         }
 
-        private static bool Matches(DockableControlPane pane, string key)
-        {
-            return (pane.Key != null && pane.Key == key) || (pane.Control != null && pane.Control.Name == key);
-        }
-
         private static void Move(Control control, Control target)
         {
-            if (control.Parent != null)
-            {
-                control.Parent.Controls.Remove(control);
-            }
+            control.Parent?.Controls.Remove(control);
             control.Dock = DockStyle.Fill;
             control.Visible = true;
             target.Controls.Add(control);
@@ -367,12 +244,7 @@ namespace Infragistics.Win.UltraWinDock
             {
                 return null;
             }
-            var created = new WindowDockingArea { Owner = this };
-            created.Size = area.Size;
-            created.Dock = area.DockedLocation == DockedLocation.DockedLeft ? DockStyle.Left
-                : area.DockedLocation == DockedLocation.DockedRight ? DockStyle.Right
-                : area.DockedLocation == DockedLocation.DockedTop ? DockStyle.Top
-                : area.DockedLocation == DockedLocation.DockedBottom ? DockStyle.Bottom : DockStyle.Fill;
+            var created = new WindowDockingArea { Owner = this, Size = area.Size, Dock = docks[(int)area.DockedLocation] };
             HostControl.Controls.Add(created);
             return created;
         }

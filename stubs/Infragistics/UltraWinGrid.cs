@@ -28,14 +28,11 @@ namespace Infragistics.Win.UltraWinGrid
     public enum HeaderClickAction
     {
         Default,
-        Select,
-        SortSingle,
-        SortMulti
+        SortSingle
     }
 
     public enum UltraComboStyle
     {
-        Default,
         DropDown,
         DropDownList
     }
@@ -57,11 +54,10 @@ namespace Infragistics.Win.UltraWinGrid
         public BeforeRowsDeletedEventArgs(DataGridViewRow[] rows)
         {
             Rows = rows;
-            DisplayPromptMsg = true;
         }
 
-        public DataGridViewRow[] Rows { get; private set; }
-        public bool DisplayPromptMsg { get; set; }
+        public DataGridViewRow[] Rows { get; }
+        public bool DisplayPromptMsg { get; set; } = true;
     }
 
     public class BeforeRowInsertEventArgs : CancelEventArgs
@@ -78,11 +74,10 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridColumn(string key)
         {
             Key = key;
-            Header = new GridColumnHeader();
         }
 
-        public string Key { get; private set; }
-        public GridColumnHeader Header { get; private set; }
+        public string Key { get; }
+        public GridColumnHeader Header { get; } = new GridColumnHeader();
         public bool Hidden { get; set; }
         public DefaultableBoolean CellMultiLine { get; set; }
     }
@@ -94,53 +89,20 @@ namespace Infragistics.Win.UltraWinGrid
         public UIElementBorderStyle BorderStyleRow { get; set; }
     }
 
-    public class ColumnsCollection : IEnumerable<UltraGridColumn>
+    public class ColumnsCollection : KeyedItems<UltraGridColumn>
     {
-        private readonly List<UltraGridColumn> items = new List<UltraGridColumn>();
-
-        public int Count
+        internal ColumnsCollection() : base(c => c.Key)
         {
-            get { return items.Count; }
-        }
-
-        public UltraGridColumn this[int index]
-        {
-            get { return items[index]; }
-        }
-
-        public UltraGridColumn this[string key]
-        {
-            get { return Find(key); }
-        }
-
-        public void Add(UltraGridColumn column)
-        {
-            items.Add(column);
         }
 
         public void AddRange(object[] columns)
         {
-            items.AddRange(columns.OfType<UltraGridColumn>());
-        }
-
-        public bool Exists(string key)
-        {
-            return Find(key) != null;
+            base.AddRange(columns.OfType<UltraGridColumn>().ToArray());
         }
 
         internal UltraGridColumn Find(string key)
         {
-            return items.FirstOrDefault(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase));
-        }
-
-        public IEnumerator<UltraGridColumn> GetEnumerator()
-        {
-            return items.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
+            return this.FirstOrDefault(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase));
         }
     }
 
@@ -149,56 +111,28 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand(string key, int parentIndex)
         {
             Key = key;
-            Columns = new ColumnsCollection();
-            Override = new UltraGridOverride();
-            ColHeadersVisible = true;
         }
 
-        public string Key { get; private set; }
-        public ColumnsCollection Columns { get; private set; }
-        public UltraGridOverride Override { get; private set; }
-        public bool ColHeadersVisible { get; set; }
+        public string Key { get; }
+        public ColumnsCollection Columns { get; } = new ColumnsCollection();
+        public UltraGridOverride Override { get; } = new UltraGridOverride();
+        public bool ColHeadersVisible { get; set; } = true;
     }
 
-    public class BandsCollection : IEnumerable<UltraGridBand>
+    public class BandsCollection : KeyedItems<UltraGridBand>
     {
-        private readonly List<UltraGridBand> items = new List<UltraGridBand>();
         private readonly Action changed;
 
-        internal BandsCollection(Action changed)
+        internal BandsCollection(Action changed) : base(b => b.Key)
         {
             this.changed = changed;
         }
 
-        public int Count
+        public override UltraGridBand Add(UltraGridBand band)
         {
-            get { return items.Count; }
-        }
-
-        public UltraGridBand this[int index]
-        {
-            get { return items[index]; }
-        }
-
-        public UltraGridBand this[string key]
-        {
-            get { return items.FirstOrDefault(b => b.Key == key); }
-        }
-
-        public void Add(UltraGridBand band)
-        {
-            items.Add(band);
+            base.Add(band);
             changed?.Invoke();
-        }
-
-        public IEnumerator<UltraGridBand> GetEnumerator()
-        {
-            return items.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
+            return band;
         }
     }
 
@@ -207,18 +141,11 @@ namespace Infragistics.Win.UltraWinGrid
         internal UltraGridLayout(Action bandsChanged)
         {
             Bands = new BandsCollection(bandsChanged);
-            Override = new UltraGridOverride();
         }
 
-        public BandsCollection Bands { get; private set; }
-
-        // The designers fill the bands through this name.
-        public BandsCollection BandsSerializer
-        {
-            get { return Bands; }
-        }
-
-        public UltraGridOverride Override { get; private set; }
+        public BandsCollection Bands { get; }
+        public BandsCollection BandsSerializer => Bands;
+        public UltraGridOverride Override { get; } = new UltraGridOverride();
         public int MaxBandDepth { get; set; }
         public ViewStyle ViewStyle { get; set; }
         public ViewStyleBand ViewStyleBand { get; set; }
@@ -227,85 +154,93 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraGrid : DataGridView
     {
-        private readonly UltraGridLayout layout;
-        private bool raisingInsert;
-        private bool insertAllowed;
+        private bool insertPending;
+        private bool rowsCheckPending;
+        private CurrencyManager watched;
 
         public UltraGrid()
         {
-            layout = new UltraGridLayout(ApplyLayout);
-            // The Delete key is handled here so BeforeRowsDeleted can refuse it.
+            DisplayLayout = new UltraGridLayout(ApplyLayout);
+            // The Delete key is handled here, so that BeforeRowsDeleted can refuse it.
             AllowUserToDeleteRows = false;
             RowHeadersWidth = 24;
             BackgroundColor = SystemColors.Window;
         }
 
-        public UltraGridLayout DisplayLayout
-        {
-            get { return layout; }
-        }
+        public UltraGridLayout DisplayLayout { get; }
 
-        // Raised before the user's delete of the selected rows (or the current row); Cancel keeps them.
+        // Raised before the user's delete of the selected rows (else the current row).
         public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
 
-        // Raised before the user's edit of the add-new row makes a row; Cancel adds nothing.
+        // Raised before the user's add of a row (starting to edit the add-new row, or clicking in it).
         public event BeforeRowInsertEventHandler BeforeRowInsert;
 
-        // Shows the bound columns as the first band says: its order, its hidden columns, the others hidden.
+        // Shows the bound columns as the first band says: its order and hidden columns; the columns
+        // it does not list are hidden. Runs after each binding.
         public void ApplyLayout()
         {
-            if (layout.Bands.Count == 0 || layout.Bands[0].Columns.Count == 0 || Columns.Count == 0)
+            ColumnsCollection band = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0].Columns : null;
+            if (band == null || band.Count == 0 || Columns.Count == 0)
             {
                 return;
             }
-            ColumnsCollection band = layout.Bands[0].Columns;
             var listed = new List<KeyValuePair<int, DataGridViewColumn>>();
             var others = new List<DataGridViewColumn>();
             foreach (DataGridViewColumn col in Columns)
             {
-                string key = string.IsNullOrEmpty(col.DataPropertyName) ? col.Name : col.DataPropertyName;
-                UltraGridColumn bandCol = band.Find(key);
+                UltraGridColumn bandCol = band.Find(string.IsNullOrEmpty(col.DataPropertyName) ? col.Name : col.DataPropertyName);
+                col.Visible = bandCol != null && !bandCol.Hidden;
                 if (bandCol == null)
                 {
-                    col.Visible = false;
                     others.Add(col);
                     continue;
                 }
                 col.HeaderText = bandCol.Key;
-                col.Visible = !bandCol.Hidden;
                 listed.Add(new KeyValuePair<int, DataGridViewColumn>(bandCol.Header.VisiblePosition, col));
             }
+            // Mono's grid renumbers the display indexes after each change, breaking ties at random:
+            // there each column in turn is sent past the last one.
+            bool mono = Type.GetType("Mono.Runtime") != null;
             int position = 0;
             foreach (DataGridViewColumn col in listed.OrderBy(p => p.Key).Select(p => p.Value).Concat(others))
             {
-                col.DisplayIndex = position++;
+                col.DisplayIndex = mono ? Columns.Count : position++;
             }
         }
 
+        // DeleteRows and AddRow do what the user's Delete key and starting to edit the add-new row do
+        // (AddRow raises BeforeRowInsert at once; the user's edit raises it from the message loop).
         public bool PerformAction(UltraGridAction action)
         {
             switch (action)
             {
                 case UltraGridAction.EnterEditMode:
-                    if (CurrentCell == null && !MoveToCell(Rows.Count > 0 ? 0 : -1, -1))
-                    {
-                        return false;
-                    }
-                    return BeginEdit(true);
+                    return (CurrentCell != null || MoveToCell(0, -1)) && BeginEdit(true);
                 case UltraGridAction.ExitEditMode:
                     return EndEdit();
                 case UltraGridAction.DeleteRows:
                     return DeleteRowsByUser();
                 case UltraGridAction.AddRow:
-                    // The same path as the user starting to type in the add-new row.
-                    int column = CurrentCell != null ? CurrentCell.ColumnIndex : -1;
-                    return NewRowIndex >= 0 && MoveToCell(NewRowIndex, column) && BeginEdit(true);
+                    return RaiseBeforeRowInsert(CurrentCell != null ? CurrentCell.ColumnIndex : -1);
             }
             return false;
         }
 
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
+            CurrencyManager manager = BoundManager();
+            if (manager != watched)
+            {
+                if (watched != null)
+                {
+                    watched.ListChanged -= ManagerListChanged;
+                }
+                watched = manager;
+                if (watched != null)
+                {
+                    watched.ListChanged += ManagerListChanged;
+                }
+            }
             ApplyLayout();
             base.OnDataBindingComplete(e);
         }
@@ -322,48 +257,116 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
-            if (!insertAllowed && e.RowIndex >= 0 && e.RowIndex == NewRowIndex)
+            if (IsTemplateRow(e.RowIndex))
             {
-                // A handler may rebind the grid, which the grid refuses in the middle of its own
-                // edit: cancel this edit first, then ask.
+                // The add-new row itself is never edited: starting to is asking for a row.
                 e.Cancel = true;
-                if (!raisingInsert)
-                {
-                    RaiseBeforeRowInsert(e.ColumnIndex);
-                }
+                RequestInsert(e.ColumnIndex);
                 return;
             }
             base.OnCellBeginEdit(e);
         }
 
-        private void RaiseBeforeRowInsert(int column)
+        // A click in the add-new row counts as starting to edit it.
+        protected override void OnCellMouseDown(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnCellMouseDown(e);
+            if (e.Button == MouseButtons.Left && e.ColumnIndex >= 0 && IsTemplateRow(e.RowIndex))
+            {
+                RequestInsert(e.ColumnIndex);
+            }
+        }
+
+        // Mono's grid calls this whenever the add-new row becomes current (even by binding), to add a
+        // data row at once, which breaks when that row is current: nothing is added before the user
+        // starts to edit the row and BeforeRowInsert allows it.
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+        }
+
+        private bool IsTemplateRow(int index)
+        {
+            return index >= 0 && index == NewRowIndex && Rows[index].DataBoundItem == null;
+        }
+
+        // Handlers may rebind the grid, which the grid's own code does not survive in the middle of
+        // moving the current cell: ask from the message loop, once the grid is done.
+        private void RequestInsert(int column)
+        {
+            if (insertPending)
+            {
+                return;
+            }
+            insertPending = true;
+            if (!IsHandleCreated)
+            {
+                RaiseBeforeRowInsert(column);
+                return;
+            }
+            BeginInvoke((MethodInvoker)(() =>
+            {
+                if (!IsDisposed)
+                {
+                    RaiseBeforeRowInsert(column);
+                }
+            }));
+        }
+
+        private bool RaiseBeforeRowInsert(int column)
         {
             var args = new BeforeRowInsertEventArgs();
-            raisingInsert = true;
+            insertPending = true;
             try
             {
                 BeforeRowInsert?.Invoke(this, args);
             }
             finally
             {
-                raisingInsert = false;
+                insertPending = false;
             }
-            if (args.Cancel || NewRowIndex < 0)
+            CurrencyManager manager = BoundManager();
+            var list = manager != null ? manager.List as IBindingList : null;
+            if (args.Cancel || list == null || !list.AllowNew)
+            {
+                // Leave the add-new row, so that typing on does not ask again.
+                if (CurrentCell != null && IsTemplateRow(CurrentCell.RowIndex))
+                {
+                    MoveToCell(CurrentCell.RowIndex - 1, CurrentCell.ColumnIndex);
+                }
+                return false;
+            }
+            manager.AddNew();
+            if (MoveToCell(manager.Position, column))
+            {
+                BeginEdit(true);
+            }
+            return true;
+        }
+
+        private CurrencyManager BoundManager()
+        {
+            return DataSource != null && BindingContext != null
+                ? BindingContext[DataSource, DataMember ?? ""] as CurrencyManager : null;
+        }
+
+        // Mono's grid shows a committed new row twice (the list reports it added twice): rebuild
+        // the rows when they outnumber the list's.
+        private void ManagerListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemAdded || !IsHandleCreated || rowsCheckPending)
             {
                 return;
             }
-            insertAllowed = true;
-            try
+            rowsCheckPending = true;
+            BeginInvoke((MethodInvoker)(() =>
             {
-                if (MoveToCell(NewRowIndex, column))
+                rowsCheckPending = false;
+                int dataRows = Rows.Count - (IsTemplateRow(NewRowIndex) ? 1 : 0);
+                if (!IsDisposed && watched != null && dataRows > watched.Count && !IsCurrentCellInEditMode)
                 {
-                    BeginEdit(true);
+                    watched.Refresh();
                 }
-            }
-            finally
-            {
-                insertAllowed = false;
-            }
+            }));
         }
 
         private bool MoveToCell(int row, int column)
@@ -374,7 +377,8 @@ namespace Infragistics.Win.UltraWinGrid
             }
             if (column < 0 || column >= Columns.Count || !Columns[column].Visible)
             {
-                DataGridViewColumn first = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                // (Mono's Columns.GetFirstColumn always answers null.)
+                DataGridViewColumn first = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
                 if (first == null)
                 {
                     return false;
@@ -391,8 +395,8 @@ namespace Infragistics.Win.UltraWinGrid
         private bool DeleteRowsByUser()
         {
             List<DataGridViewRow> rows = SelectedRows.Cast<DataGridViewRow>()
-                .Where(r => !r.IsNewRow).OrderBy(r => r.Index).ToList();
-            if (rows.Count == 0 && CurrentRow != null && !CurrentRow.IsNewRow)
+                .Where(r => !IsTemplateRow(r.Index)).OrderBy(r => r.Index).ToList();
+            if (rows.Count == 0 && CurrentRow != null && !IsTemplateRow(CurrentRow.Index))
             {
                 rows.Add(CurrentRow);
             }
@@ -406,8 +410,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 return false;
             }
-            var bound = rows.Select(r => r.DataBoundItem).ToList();
-            foreach (object item in bound)
+            foreach (object item in rows.Select(r => r.DataBoundItem).ToList())
             {
                 var view = item as DataRowView;
                 if (view != null && view.Row.RowState != DataRowState.Detached)
@@ -415,12 +418,9 @@ namespace Infragistics.Win.UltraWinGrid
                     view.Delete();
                 }
             }
-            foreach (DataGridViewRow row in rows.Where(r => !(r.DataBoundItem is DataRowView)))
+            foreach (DataGridViewRow row in rows.Where(r => DataSource == null && r.DataGridView == this))
             {
-                if (row.DataGridView == this && row.Index >= 0)
-                {
-                    Rows.Remove(row);
-                }
+                Rows.Remove(row);
             }
             return true;
         }
@@ -428,8 +428,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraCombo : UserControl, ISupportInitialize
     {
-        private readonly ComboBox box;
-        private readonly UltraGridLayout layout = new UltraGridLayout(null);
+        private readonly ComboBox box = new ComboBox();
         private object dataSource;
         private IBindingList boundList;
         private string valueMember;
@@ -451,7 +450,6 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraCombo()
         {
-            box = new ComboBox();
             box.DropDownStyle = ComboBoxStyle.DropDownList;
             box.Dock = DockStyle.Fill;
             box.SelectedIndexChanged += BoxSelectedIndexChanged;
@@ -459,20 +457,17 @@ namespace Infragistics.Win.UltraWinGrid
             Size = new Size(150, box.Height);
         }
 
+        // Any change of Value.
         public event EventHandler ValueChanged;
 
-        // Raised only when the user picks an item.
+        // Only when the user picks an item.
         public event EventHandler RowSelected;
 
-        public UltraGridLayout DisplayLayout
-        {
-            get { return layout; }
-        }
-
+        public UltraGridLayout DisplayLayout { get; } = new UltraGridLayout(null);
         public UltraComboStyle DropDownStyle { get; set; }
         public AutoCompleteMode AutoCompleteMode { get; set; }
 
-        // A DataTable or a DataView (or any list whose items have the members as properties).
+        // A DataTable or DataView (or a list whose items have the members as properties).
         public object DataSource
         {
             get { return dataSource; }
@@ -483,8 +478,7 @@ namespace Infragistics.Win.UltraWinGrid
                     boundList.ListChanged -= ListChanged;
                 }
                 dataSource = value;
-                var table = value as DataTable;
-                boundList = (table != null ? table.DefaultView : value) as IBindingList;
+                boundList = (value is DataTable ? ((DataTable)value).DefaultView : value) as IBindingList;
                 if (boundList != null)
                 {
                     boundList.ListChanged += ListChanged;
@@ -496,23 +490,16 @@ namespace Infragistics.Win.UltraWinGrid
         public string ValueMember
         {
             get { return valueMember; }
-            set
-            {
-                valueMember = value;
-                Fill();
-            }
+            set { valueMember = value; Fill(); }
         }
 
         public string DisplayMember
         {
             get { return displayMember; }
-            set
-            {
-                displayMember = value;
-                Fill();
-            }
+            set { displayMember = value; Fill(); }
         }
 
+        // The value member of the chosen item; null when none.
         public object Value
         {
             get { return value; }
@@ -523,41 +510,25 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                if (box == null)
-                {
-                    return base.Text;
-                }
-                var item = box.SelectedItem as Item;
+                var item = box == null ? null : box.SelectedItem as Item;
                 return item != null ? item.Text : Convert.ToString(value);
             }
             set
             {
-                if (box == null)
-                {
-                    base.Text = value;
-                    return;
-                }
-                Item item = box.Items.Cast<Item>()
+                Item item = box == null ? null : box.Items.Cast<Item>()
                     .FirstOrDefault(i => string.Equals(i.Text, value, StringComparison.OrdinalIgnoreCase));
-                if (item != null)
+                if (item != null || (box != null && string.IsNullOrEmpty(value)))
                 {
-                    SetValue(item.Value, false);
-                }
-                else if (string.IsNullOrEmpty(value))
-                {
-                    SetValue(null, false);
+                    SetValue(item?.Value, false);
                 }
             }
         }
 
+        // Refuses the user's picking.
         public bool ReadOnly
         {
             get { return readOnly; }
-            set
-            {
-                readOnly = value;
-                box.Enabled = !value;
-            }
+            set { readOnly = value; box.Enabled = !value; }
         }
 
         // The first of the columns becomes what the list shows.
@@ -589,10 +560,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void SetValue(object newValue, bool byUser)
         {
-            if (newValue is DBNull)
-            {
-                newValue = null;
-            }
+            newValue = newValue is DBNull ? null : newValue;
             bool changed = !SameValue(value, newValue);
             value = newValue;
             SelectItemOf(newValue);
@@ -610,33 +578,19 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (a == null || b == null)
             {
-                return a == null && b == null;
+                return a == b;
             }
-            return a.Equals(b) || string.Equals(Convert.ToString(a), Convert.ToString(b));
+            return a.Equals(b) || Convert.ToString(a) == Convert.ToString(b);
         }
 
         private void SelectItemOf(object v)
         {
-            int index = -1;
-            for (int i = 0; v != null && i < box.Items.Count; i++)
-            {
-                if (SameValue(((Item)box.Items[i]).Value, v))
-                {
-                    index = i;
-                    break;
-                }
-            }
+            int index = box.Items.Cast<Item>().ToList().FindIndex(i => v != null && SameValue(i.Value, v));
             if (box.SelectedIndex != index)
             {
                 codeChange++;
-                try
-                {
-                    box.SelectedIndex = index;
-                }
-                finally
-                {
-                    codeChange--;
-                }
+                box.SelectedIndex = index;
+                codeChange--;
             }
         }
 
@@ -659,34 +613,21 @@ namespace Infragistics.Win.UltraWinGrid
             var list = (dataSource is DataTable ? ((DataTable)dataSource).DefaultView : dataSource) as IEnumerable;
             string shown = string.IsNullOrEmpty(displayMember) ? valueMember : displayMember;
             codeChange++;
-            try
+            box.BeginUpdate();
+            box.Items.Clear();
+            foreach (object row in list ?? new object[0])
             {
-                box.BeginUpdate();
-                box.Items.Clear();
-                if (list != null)
-                {
-                    foreach (object row in list)
-                    {
-                        object v = Field(row, valueMember);
-                        box.Items.Add(new Item { Value = v, Text = Convert.ToString(Field(row, shown) ?? v) });
-                    }
-                }
-                box.EndUpdate();
-                SelectItemOf(value);
+                object v = Field(row, valueMember);
+                box.Items.Add(new Item { Value = v, Text = Convert.ToString(Field(row, shown) ?? v) });
             }
-            finally
-            {
-                codeChange--;
-            }
+            box.EndUpdate();
+            codeChange--;
+            SelectItemOf(value);
         }
 
         private static object Field(object row, string member)
         {
-            if (string.IsNullOrEmpty(member))
-            {
-                return null;
-            }
-            PropertyDescriptor prop = TypeDescriptor.GetProperties(row).Find(member, true);
+            PropertyDescriptor prop = string.IsNullOrEmpty(member) ? null : TypeDescriptor.GetProperties(row).Find(member, true);
             object v = prop != null ? prop.GetValue(row) : null;
             return v is DBNull ? null : v;
         }

@@ -2,10 +2,8 @@
 // Infragistics.Win.UltraWinStatusBar): a StatusStrip with keyed panels, each one a label; date and
 // time panels keep showing the current date and time.
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.Linq;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinStatusBar
@@ -28,14 +26,12 @@ namespace Infragistics.Win.UltraWinStatusBar
     {
         private PanelSizingMode sizingMode;
         private PanelStyle style;
-        private int width = 100;
 
         public UltraStatusPanel()
         {
-            Label = new ToolStripStatusLabel();
             Label.BorderSides = ToolStripStatusLabelBorderSides.All;
             Label.BorderStyle = Border3DStyle.SunkenOuter;
-            Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            Label.TextAlign = ContentAlignment.MiddleLeft;
             SizingMode = PanelSizingMode.Fixed;
         }
 
@@ -55,117 +51,62 @@ namespace Infragistics.Win.UltraWinStatusBar
                 sizingMode = value;
                 Label.Spring = value == PanelSizingMode.Spring;
                 Label.AutoSize = value != PanelSizingMode.Fixed;
-                Label.Width = width;
             }
         }
 
         public PanelStyle Style
         {
             get { return style; }
-            set
-            {
-                style = value;
-                ShowClock();
-            }
+            set { style = value; ShowClock(); }
         }
 
+        // The width of a Fixed panel.
         public int Width
         {
-            get { return width; }
-            set
-            {
-                width = value;
-                Label.Width = value;
-            }
+            get { return Label.Width; }
+            set { Label.Width = value; }
         }
 
-        // The label that shows the panel.
-        internal ToolStripStatusLabel Label { get; private set; }
+        internal ToolStripStatusLabel Label { get; } = new ToolStripStatusLabel { AutoSize = false, Width = 100 };
 
         internal void ShowClock()
         {
-            if (style == PanelStyle.Date)
+            if (style != PanelStyle.Text)
             {
-                Label.Text = DateTime.Now.ToShortDateString();
-            }
-            else if (style == PanelStyle.Time)
-            {
-                Label.Text = DateTime.Now.ToShortTimeString();
+                Label.Text = style == PanelStyle.Date ? DateTime.Now.ToShortDateString() : DateTime.Now.ToShortTimeString();
             }
         }
     }
 
-    public class StatusPanelsCollection : IEnumerable<UltraStatusPanel>
+    public class StatusPanelsCollection : KeyedItems<UltraStatusPanel>
     {
-        private readonly List<UltraStatusPanel> items = new List<UltraStatusPanel>();
         private readonly UltraStatusBar bar;
 
-        internal StatusPanelsCollection(UltraStatusBar bar)
+        internal StatusPanelsCollection(UltraStatusBar bar) : base(p => p.Key)
         {
             this.bar = bar;
         }
 
-        public int Count
+        public override UltraStatusPanel Add(UltraStatusPanel panel)
         {
-            get { return items.Count; }
-        }
-
-        public UltraStatusPanel this[int index]
-        {
-            get { return items[index]; }
-        }
-
-        // null when there is no panel of that key.
-        public UltraStatusPanel this[string key]
-        {
-            get { return items.FirstOrDefault(p => p.Key == key); }
-        }
-
-        public bool Exists(string key)
-        {
-            return this[key] != null;
-        }
-
-        public UltraStatusPanel Add(UltraStatusPanel panel)
-        {
-            items.Add(panel);
             bar.Items.Add(panel.Label);
-            return panel;
-        }
-
-        public void AddRange(UltraStatusPanel[] panels)
-        {
-            foreach (UltraStatusPanel panel in panels)
-            {
-                Add(panel);
-            }
-        }
-
-        public IEnumerator<UltraStatusPanel> GetEnumerator()
-        {
-            return items.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
+            return base.Add(panel);
         }
     }
 
     public class UltraStatusBar : StatusStrip, ISupportInitialize
     {
-        private readonly Timer clock = new Timer();
+        private readonly Timer clock = new Timer { Interval = 1000 };
 
         public UltraStatusBar()
         {
             Dock = DockStyle.Bottom;
             Panels = new StatusPanelsCollection(this);
-            clock.Interval = 1000;
             clock.Tick += (s, e) => ShowClocks();
             clock.Start();
         }
 
-        public StatusPanelsCollection Panels { get; private set; }
+        public StatusPanelsCollection Panels { get; }
 
         public void BeginInit()
         {

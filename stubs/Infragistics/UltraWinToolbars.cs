@@ -1,8 +1,8 @@
 // Stand-in for the third-party control suite's toolbars and menus (namespace
-// Infragistics.Win.UltraWinToolbars): the manager keeps the designer's tools and toolbars and, on
-// EndInit, builds a MenuStrip and ToolStrips from them in its container's top dock area.
+// Infragistics.Win.UltraWinToolbars): the manager keeps the designer's tools and toolbars and, from
+// EndInit on, shows them as a MenuStrip and ToolStrips in its container's top dock area, built again
+// on every change of tools or toolbars.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -16,14 +16,12 @@ namespace Infragistics.Win.UltraWinToolbars
         Top,
         Bottom,
         Left,
-        Right,
-        Floating
+        Right
     }
 
     public enum DropDownArrowStyle
     {
         Default,
-        None,
         Standard,
         Segmented
     }
@@ -43,7 +41,7 @@ namespace Infragistics.Win.UltraWinToolbars
             Tool = tool;
         }
 
-        public ToolBase Tool { get; private set; }
+        public ToolBase Tool { get; }
     }
 
     public class ToolAppearances
@@ -56,61 +54,42 @@ namespace Infragistics.Win.UltraWinToolbars
         public bool IsFirstInGroup { get; set; }
     }
 
-    // Properties a tool shares with every instance of the same key; changes show at once.
+    // What every instance of a key shares; Caption, Enabled and Visible show at once.
     public class SharedToolProps
     {
         private readonly ToolBase owner;
         private string caption;
         private bool enabled = true;
         private bool visible = true;
-        private string toolTipText;
-        private Shortcut shortcut;
 
         internal SharedToolProps(ToolBase owner)
         {
             this.owner = owner;
-            AppearancesLarge = new ToolAppearances();
-            AppearancesSmall = new ToolAppearances();
         }
 
         public string Caption
         {
             get { return caption; }
-            set { caption = value; Changed(); }
+            set { caption = value; owner.Manager?.RefreshItems(); }
         }
 
         public bool Enabled
         {
             get { return enabled; }
-            set { enabled = value; Changed(); }
+            set { enabled = value; owner.Manager?.RefreshItems(); }
         }
 
         public bool Visible
         {
             get { return visible; }
-            set { visible = value; Changed(); }
+            set { visible = value; owner.Manager?.RefreshItems(); }
         }
 
-        public string ToolTipText
-        {
-            get { return toolTipText; }
-            set { toolTipText = value; Changed(); }
-        }
-
-        public Shortcut Shortcut
-        {
-            get { return shortcut; }
-            set { shortcut = value; Changed(); }
-        }
-
+        public Shortcut Shortcut { get; set; }
+        public string ToolTipText { get; set; }
         public string Category { get; set; }
-        public ToolAppearances AppearancesLarge { get; private set; }
-        public ToolAppearances AppearancesSmall { get; private set; }
-
-        private void Changed()
-        {
-            owner.Manager?.RefreshItems();
-        }
+        public ToolAppearances AppearancesLarge { get; } = new ToolAppearances();
+        public ToolAppearances AppearancesSmall { get; } = new ToolAppearances();
     }
 
     public abstract class ToolBase
@@ -121,14 +100,13 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             Key = key;
             ownProps = new SharedToolProps(this);
-            InstanceProps = new ToolInstanceProps();
         }
 
-        public string Key { get; private set; }
-        public ToolInstanceProps InstanceProps { get; private set; }
+        public string Key { get; }
+        public ToolInstanceProps InstanceProps { get; } = new ToolInstanceProps();
         public string ForceApplyResources { get; set; }
 
-        // The manager's own tool of this key when there is one, else this tool's own.
+        // Those of the manager's tool of this key when there is one, else this tool's own.
         public SharedToolProps SharedProps
         {
             get
@@ -138,46 +116,22 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
-        public SharedToolProps SharedPropsInternal
-        {
-            get { return SharedProps; }
-        }
-
-        public UltraToolbarsManager ToolbarsManager
-        {
-            get { return Manager; }
-        }
+        public SharedToolProps SharedPropsInternal => SharedProps;
 
         internal ToolsCollection Collection { get; set; }
+        internal UltraToolbarsManager Manager => Collection?.Manager;
+        internal ToolBase Root => Manager?.Tools[Key];
+        internal string Caption => SharedProps.Caption ?? ownProps.Caption ?? Key;
 
-        internal UltraToolbarsManager Manager
-        {
-            get { return Collection?.Manager; }
-        }
-
-        internal ToolBase Root
-        {
-            get
-            {
-                UltraToolbarsManager manager = Manager;
-                return manager == null ? null : manager.Tools[Key];
-            }
-        }
-
-        internal string Caption
-        {
-            get { return SharedProps.Caption ?? ownProps.Caption ?? Key; }
-        }
-
-        // Acts as a user's click: raises the manager's ToolClick with this tool.
+        // As a user's click: raises the manager's ToolClick with this tool.
         public void PerformClick()
         {
-            OnPerformClick();
+            var state = this as StateButtonTool;
+            if (state != null)
+            {
+                state.Checked = !state.Checked;
+            }
             Manager?.RaiseToolClick(this);
-        }
-
-        internal virtual void OnPerformClick()
-        {
         }
 
         internal abstract ToolBase CreateInstance();
@@ -204,7 +158,7 @@ namespace Infragistics.Win.UltraWinToolbars
             GroupName = groupName;
         }
 
-        public string GroupName { get; private set; }
+        public string GroupName { get; }
         public StateButtonMenuDisplayStyle MenuDisplayStyle { get; set; }
 
         // Shared by every instance of the key.
@@ -228,11 +182,6 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
-        internal override void OnPerformClick()
-        {
-            Checked = !Checked;
-        }
-
         internal override ToolBase CreateInstance()
         {
             return new StateButtonTool(Key, GroupName);
@@ -243,10 +192,10 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         public PopupMenuTool(string key) : base(key)
         {
-            Tools = new ToolsCollection(null, null, this);
+            Tools = new ToolsCollection(() => Manager);
         }
 
-        public ToolsCollection Tools { get; private set; }
+        public ToolsCollection Tools { get; }
         public DropDownArrowStyle DropDownArrowStyle { get; set; }
 
         internal override ToolBase CreateInstance()
@@ -265,27 +214,19 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public string ControlName { get; set; }
 
-        // The hosted control: the one set, else the one named ControlName in the manager's container.
+        // The control set, else the one named ControlName under the manager's container (kept, as
+        // once hosted it is no longer there).
         public Control Control
         {
             get
             {
-                if (control != null)
+                string name = ControlName ?? (Root as ControlContainerTool)?.ControlName;
+                Control container = Manager?.DockWithinContainer;
+                if (control == null && !string.IsNullOrEmpty(name) && container != null)
                 {
-                    return control;
+                    control = container.Controls.Find(name, true).FirstOrDefault();
                 }
-                var root = Root as ControlContainerTool;
-                if (root != null && root != this && root.control != null)
-                {
-                    return root.control;
-                }
-                string name = ControlName ?? (root != null ? root.ControlName : null);
-                Control container = Manager != null ? Manager.DockWithinContainer : null;
-                if (string.IsNullOrEmpty(name) || container == null)
-                {
-                    return null;
-                }
-                return container.Controls.Find(name, true).FirstOrDefault();
+                return control;
             }
             set
             {
@@ -300,102 +241,41 @@ namespace Infragistics.Win.UltraWinToolbars
         }
     }
 
-    // Tools of the manager (the root tools), of a toolbar or of a popup menu.
-    public class ToolsCollection : IEnumerable<ToolBase>
+    // The manager's tools (the root ones), or those of a toolbar or a popup menu.
+    public class ToolsCollection : KeyedItems<ToolBase>
     {
-        private readonly List<ToolBase> items = new List<ToolBase>();
-        private readonly UltraToolbarsManager ownerManager;
-        private readonly UltraToolbar ownerToolbar;
-        private readonly PopupMenuTool ownerPopup;
+        private readonly Func<UltraToolbarsManager> manager;
+        private readonly bool root;
 
-        internal ToolsCollection(UltraToolbarsManager manager, UltraToolbar toolbar, PopupMenuTool popup)
+        internal ToolsCollection(Func<UltraToolbarsManager> manager, bool root = false) : base(t => t.Key)
         {
-            ownerManager = manager;
-            ownerToolbar = toolbar;
-            ownerPopup = popup;
+            this.manager = manager;
+            this.root = root;
         }
 
-        internal UltraToolbarsManager Manager
-        {
-            get
-            {
-                if (ownerManager != null)
-                {
-                    return ownerManager;
-                }
-                return ownerToolbar != null ? ownerToolbar.Manager : ownerPopup.Manager;
-            }
-        }
+        internal UltraToolbarsManager Manager => manager();
 
-        public int Count
+        public override ToolBase Add(ToolBase tool)
         {
-            get { return items.Count; }
-        }
-
-        public ToolBase this[int index]
-        {
-            get { return items[index]; }
-        }
-
-        // null when there is no tool of that key.
-        public ToolBase this[string key]
-        {
-            get { return items.FirstOrDefault(t => t.Key == key); }
-        }
-
-        public bool Exists(string key)
-        {
-            return this[key] != null;
-        }
-
-        public ToolBase Add(ToolBase tool)
-        {
-            if (ownerManager != null && Exists(tool.Key))
+            if (root && Exists(tool.Key))
             {
                 throw new ArgumentException("A tool with key '" + tool.Key + "' already exists.");
             }
             tool.Collection = this;
-            items.Add(tool);
+            base.Add(tool);
             Manager?.Rebuild();
             return tool;
-        }
-
-        public void AddRange(ToolBase[] tools)
-        {
-            foreach (ToolBase tool in tools)
-            {
-                Add(tool);
-            }
         }
 
         // Adds an instance of the manager's tool of that key.
         public ToolBase AddTool(string key)
         {
-            ToolBase root = Manager != null ? Manager.Tools[key] : null;
-            if (root == null)
+            ToolBase rootTool = Manager?.Tools[key];
+            if (rootTool == null)
             {
                 throw new ArgumentException("The manager has no tool with key '" + key + "'.");
             }
-            return Add(root.CreateInstance());
-        }
-
-        public void Remove(ToolBase tool)
-        {
-            if (items.Remove(tool))
-            {
-                Manager?.Rebuild();
-                tool.Collection = null;
-            }
-        }
-
-        public IEnumerator<ToolBase> GetEnumerator()
-        {
-            return items.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
+            return Add(rootTool.CreateInstance());
         }
     }
 
@@ -406,94 +286,43 @@ namespace Infragistics.Win.UltraWinToolbars
         public UltraToolbar(string key)
         {
             Key = key;
-            Tools = new ToolsCollection(null, this, null);
+            Tools = new ToolsCollection(() => Manager);
         }
 
-        public string Key { get; private set; }
+        public string Key { get; }
         public string Text { get; set; }
         public int DockedColumn { get; set; }
         public int DockedRow { get; set; }
         public Size FloatingSize { get; set; }
-        public ToolsCollection Tools { get; private set; }
+        public ToolsCollection Tools { get; }
 
-        // The designers fill the toolbar through this name; the same tools as Tools.
-        public ToolsCollection NonInheritedTools
-        {
-            get { return Tools; }
-        }
+        // The designers' name for Tools.
+        public ToolsCollection NonInheritedTools => Tools;
 
         public bool Visible
         {
             get { return visible; }
-            set
-            {
-                visible = value;
-                Manager?.Rebuild();
-            }
-        }
-
-        public UltraToolbarsManager ToolbarsManager
-        {
-            get { return Manager; }
+            set { visible = value; Manager?.Rebuild(); }
         }
 
         internal UltraToolbarsManager Manager { get; set; }
     }
 
-    public class ToolbarsCollection : IEnumerable<UltraToolbar>
+    public class ToolbarsCollection : KeyedItems<UltraToolbar>
     {
-        private readonly List<UltraToolbar> items = new List<UltraToolbar>();
         private readonly UltraToolbarsManager manager;
 
-        internal ToolbarsCollection(UltraToolbarsManager manager)
+        internal ToolbarsCollection(UltraToolbarsManager manager) : base(t => t.Key)
         {
             this.manager = manager;
         }
 
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        public UltraToolbar this[int index]
-        {
-            get { return items[index]; }
-        }
-
-        public UltraToolbar this[string key]
-        {
-            get { return items.FirstOrDefault(t => t.Key == key); }
-        }
-
-        public bool Exists(string key)
-        {
-            return this[key] != null;
-        }
-
-        public UltraToolbar Add(UltraToolbar toolbar)
+        public override UltraToolbar Add(UltraToolbar toolbar)
         {
             toolbar.Manager = manager;
-            items.Add(toolbar);
+            base.Add(toolbar);
             manager.Rebuild();
             return toolbar;
-        }
-
-        public void AddRange(UltraToolbar[] toolbars)
-        {
-            foreach (UltraToolbar toolbar in toolbars)
-            {
-                Add(toolbar);
-            }
-        }
-
-        public IEnumerator<UltraToolbar> GetEnumerator()
-        {
-            return items.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
     }
 
@@ -503,7 +332,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public UltraToolbarsDockArea()
         {
-            DockedPosition = DockedPosition.Top;
+            Dock = DockStyle.Top;
         }
 
         public DockedPosition DockedPosition
@@ -512,10 +341,8 @@ namespace Infragistics.Win.UltraWinToolbars
             set
             {
                 position = value;
-                Dock = value == DockedPosition.Bottom ? DockStyle.Bottom
-                    : value == DockedPosition.Left ? DockStyle.Left
-                    : value == DockedPosition.Right ? DockStyle.Right
-                    : value == DockedPosition.Top ? DockStyle.Top : DockStyle.None;
+                Dock = value == DockedPosition.Bottom ? DockStyle.Bottom : value == DockedPosition.Left
+                    ? DockStyle.Left : value == DockedPosition.Right ? DockStyle.Right : DockStyle.Top;
             }
         }
 
@@ -524,10 +351,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
     public class UltraToolbarsManager : Component, ISupportInitialize
     {
-        private readonly List<KeyValuePair<ToolBase, ToolStripItem>> shown =
-            new List<KeyValuePair<ToolBase, ToolStripItem>>();
-        private readonly Dictionary<Control, ToolStripControlHost> hosts =
-            new Dictionary<Control, ToolStripControlHost>();
+        private readonly List<KeyValuePair<ToolBase, ToolStripItem>> shown = new List<KeyValuePair<ToolBase, ToolStripItem>>();
         private Control container;
         private UltraToolbarsDockArea area;
         private bool initializing;
@@ -535,23 +359,20 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public UltraToolbarsManager()
         {
-            Tools = new ToolsCollection(this, null, null);
+            Tools = new ToolsCollection(() => this, true);
             Toolbars = new ToolbarsCollection(this);
         }
 
         public UltraToolbarsManager(IContainer container) : this()
         {
-            if (container != null)
-            {
-                container.Add(this);
-            }
+            container?.Add(this);
         }
 
         public event ToolClickEventHandler ToolClick;
 
-        // The root tools: toolbars and popups show instances of these.
-        public ToolsCollection Tools { get; private set; }
-        public ToolbarsCollection Toolbars { get; private set; }
+        // The root tools; toolbars and popups show instances of them.
+        public ToolsCollection Tools { get; }
+        public ToolbarsCollection Toolbars { get; }
         public Type DockWithinContainerBaseType { get; set; }
         public int DesignerFlags { get; set; }
         public int ShowFullMenusDelay { get; set; }
@@ -559,13 +380,10 @@ namespace Infragistics.Win.UltraWinToolbars
         public Control DockWithinContainer
         {
             get { return container; }
-            set
-            {
-                container = value;
-                Rebuild();
-            }
+            set { container = value; Rebuild(); }
         }
 
+        // Between BeginInit and EndInit changes are not shown (also a way to batch run-time changes).
         public void BeginInit()
         {
             initializing = true;
@@ -588,7 +406,6 @@ namespace Infragistics.Win.UltraWinToolbars
             OnToolClick(new ToolClickEventArgs(tool));
         }
 
-        // Builds the menu bar and toolbars again (after EndInit, on every change of tools or toolbars).
         internal void Rebuild()
         {
             if (!built || initializing || container == null)
@@ -608,20 +425,27 @@ namespace Infragistics.Win.UltraWinToolbars
             area.SuspendLayout();
             foreach (Control old in area.Controls.Cast<Control>().ToList())
             {
+                // The hosted controls belong to the container: take them out first.
                 foreach (ToolStrip strip in old.Controls.OfType<ToolStrip>())
                 {
-                    strip.Items.Clear();
+                    foreach (ToolStripControlHost host in strip.Items.OfType<ToolStripControlHost>().ToList())
+                    {
+                        strip.Items.Remove(host);
+                        strip.Controls.Remove(host.Control);
+                    }
                 }
                 area.Controls.Remove(old);
-                old.Dispose();
+                // Not at once: the change may come from a click on one of the old items.
+                if (area.IsHandleCreated)
+                {
+                    area.BeginInvoke((MethodInvoker)old.Dispose);
+                }
             }
             shown.Clear();
-            int y = 0;
             foreach (var row in Toolbars.Where(t => t.Visible).GroupBy(t => t.DockedRow).OrderBy(g => g.Key))
             {
-                var panel = new Panel();
-                panel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-                panel.SetBounds(0, y, area.ClientSize.Width, 0);
+                var panel = new Panel { Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
+                panel.Width = area.ClientSize.Width;
                 foreach (UltraToolbar toolbar in row.OrderBy(t => t.DockedColumn))
                 {
                     bool menu = toolbar.Tools.Count > 0 && toolbar.Tools.All(t => t is PopupMenuTool);
@@ -633,53 +457,50 @@ namespace Infragistics.Win.UltraWinToolbars
                     strip.GripStyle = ToolStripGripStyle.Hidden;
                     AddItems(strip.Items, toolbar.Tools, menu, 0);
                     panel.Controls.Add(strip);
-                    var form = container as Form;
-                    if (menu && form != null)
+                    if (menu && container is Form)
                     {
-                        form.MainMenuStrip = (MenuStrip)strip;
+                        ((Form)container).MainMenuStrip = (MenuStrip)strip;
                     }
                 }
                 area.Controls.Add(panel);
-                y += LayoutRow(panel);
             }
-            area.Height = y;
+            LayoutRows();
             area.ResumeLayout();
         }
 
-        // Shows the current caption, state and visibility of every built item.
+        // Shows the current caption, state and visibility of every item.
         internal void RefreshItems()
         {
-            if (area == null)
+            if (area != null)
             {
-                return;
+                shown.ForEach(pair => ApplyProps(pair.Key, pair.Value));
+                LayoutRows();
             }
-            foreach (var pair in shown)
-            {
-                ApplyProps(pair.Key, pair.Value);
-            }
+        }
+
+        // One row of strips per docked row, side by side by docked column; the menu bar fills its row.
+        private void LayoutRows()
+        {
             int y = 0;
             foreach (Panel panel in area.Controls.OfType<Panel>())
             {
-                panel.Top = y;
-                y += LayoutRow(panel);
+                int x = 0;
+                int height = 0;
+                foreach (ToolStrip strip in panel.Controls.OfType<ToolStrip>())
+                {
+                    // From the items: Mono's strips misjudge their own preferred size.
+                    var sizes = strip.Items.Cast<ToolStripItem>().Where(i => i.Available)
+                        .Select(i => i.GetPreferredSize(Size.Empty) + i.Margin.Size).ToList();
+                    int width = strip.Padding.Horizontal + 8 + sizes.Sum(z => z.Width);
+                    width = strip is MenuStrip ? Math.Max(width, panel.Width - x) : width;
+                    strip.SetBounds(x, 0, width, Math.Max(strip.Padding.Vertical + sizes.Select(z => z.Height).DefaultIfEmpty(0).Max(), 25));
+                    x += width;
+                    height = Math.Max(height, strip.Height);
+                }
+                panel.SetBounds(0, y, area.ClientSize.Width, height);
+                y += height;
             }
             area.Height = y;
-        }
-
-        private static int LayoutRow(Panel panel)
-        {
-            int x = 0;
-            int height = 0;
-            foreach (ToolStrip strip in panel.Controls.OfType<ToolStrip>())
-            {
-                Size size = strip.GetPreferredSize(Size.Empty);
-                int width = strip is MenuStrip ? Math.Max(size.Width, panel.Width - x) : size.Width;
-                strip.SetBounds(x, 0, width, Math.Max(size.Height, 24));
-                x += width;
-                height = Math.Max(height, strip.Height);
-            }
-            panel.Height = height;
-            return height;
         }
 
         private void AddItems(ToolStripItemCollection target, ToolsCollection tools, bool menu, int depth)
@@ -707,26 +528,16 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             ToolStripItem item;
             var popup = tool as PopupMenuTool;
-            var holder = tool as ControlContainerTool;
             if (popup != null)
             {
-                // The items of a popup are those of the manager's popup of that key.
+                // A popup shows the items of the manager's popup of that key.
                 var root = tool.Root as PopupMenuTool ?? popup;
-                ToolStripDropDownItem dropDown;
-                if (menu)
-                {
-                    dropDown = new ToolStripMenuItem();
-                }
-                else if (root.DropDownArrowStyle == DropDownArrowStyle.Segmented
-                    || popup.DropDownArrowStyle == DropDownArrowStyle.Segmented)
+                ToolStripDropDownItem dropDown = menu ? new ToolStripMenuItem() : (ToolStripDropDownItem)new ToolStripDropDownButton();
+                if (!menu && (root.DropDownArrowStyle == DropDownArrowStyle.Segmented || popup.DropDownArrowStyle == DropDownArrowStyle.Segmented))
                 {
                     var split = new ToolStripSplitButton();
                     split.ButtonClick += (s, e) => tool.PerformClick();
                     dropDown = split;
-                }
-                else
-                {
-                    dropDown = new ToolStripDropDownButton();
                 }
                 if (depth < 8)
                 {
@@ -734,36 +545,40 @@ namespace Infragistics.Win.UltraWinToolbars
                 }
                 item = dropDown;
             }
-            else if (holder != null)
+            else if (tool is ControlContainerTool)
             {
-                Control control = holder.Control;
+                Control control = ((ControlContainerTool)tool).Control;
                 if (control == null)
                 {
                     return null;
                 }
-                ToolStripControlHost host;
-                if (!hosts.TryGetValue(control, out host) || host.IsDisposed)
-                {
-                    host = new ToolStripControlHost(control);
-                    hosts[control] = host;
-                }
+                Size size = control.Size;
+                var host = new FixedHost(control) { AutoSize = false };
+                host.Size = new Size(Math.Max(size.Width, 50), Math.Max(size.Height, 20));
                 control.Visible = true;
-                host.AutoSize = false;
-                host.Size = new Size(Math.Max(control.Width, 50), Math.Max(control.Height, 20));
                 item = host;
             }
             else
             {
-                item = menu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
+                item = menu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton { DisplayStyle = ToolStripItemDisplayStyle.Text };
                 item.Click += (s, e) => tool.PerformClick();
             }
             item.Name = tool.Key;
             item.Tag = tool;
-            if (!menu && !(item is ToolStripControlHost))
-            {
-                item.DisplayStyle = ToolStripItemDisplayStyle.Text;
-            }
             return item;
+        }
+
+        // Mono sizes a hosted control by its preferred size (often none): keep the size given.
+        private class FixedHost : ToolStripControlHost
+        {
+            public FixedHost(Control control) : base(control)
+            {
+            }
+
+            public override Size GetPreferredSize(Size constrainingSize)
+            {
+                return Size;
+            }
         }
 
         private static void ApplyProps(ToolBase tool, ToolStripItem item)
@@ -781,22 +596,20 @@ namespace Infragistics.Win.UltraWinToolbars
                 return;
             }
             item.Text = tool.Caption;
-            var state = tool as StateButtonTool;
+            bool isChecked = (tool as StateButtonTool)?.Checked == true;
             var menuItem = item as ToolStripMenuItem;
-            var button = item as ToolStripButton;
             if (menuItem != null)
             {
-                menuItem.Checked = state != null && state.Checked;
+                menuItem.Checked = isChecked;
+                // Shown only: the keys themselves stay with the focused control (clipboard, undo).
                 if (props.Shortcut != Shortcut.None)
                 {
-                    // Shown only: the real keys stay with the focused control (clipboard, undo).
-                    menuItem.ShortcutKeyDisplayString =
-                        TypeDescriptor.GetConverter(typeof(Keys)).ConvertToString((Keys)props.Shortcut);
+                    menuItem.ShortcutKeyDisplayString = TypeDescriptor.GetConverter(typeof(Keys)).ConvertToString((Keys)props.Shortcut);
                 }
             }
-            else if (button != null && state != null)
+            else if (item is ToolStripButton)
             {
-                button.Checked = state.Checked;
+                ((ToolStripButton)item).Checked = isChecked;
             }
         }
     }

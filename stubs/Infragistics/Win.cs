@@ -1,7 +1,10 @@
 // Stand-in for the third-party control suite's shared types (namespaces Infragistics.Win and
-// Infragistics.Win.UltraWinTabs): the appearance object and the enums the screen's designers set.
-// Written from the callers; the values only need to exist and be carried.
-using System.Drawing;
+// Infragistics.Win.UltraWinTabs): the appearance object, the enums the screen's designers set and
+// the keyed list behind the suite's collections. Written from the callers.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace Infragistics.Win
 {
@@ -17,11 +20,7 @@ namespace Infragistics.Win
         Default,
         None,
         Solid,
-        Inset,
-        Raised,
-        Etched,
-        Dashed,
-        Dotted
+        Etched
     }
 
     public enum AutoCompleteMode
@@ -33,31 +32,56 @@ namespace Infragistics.Win
         SuggestAppend
     }
 
-    public enum HAlign
-    {
-        Default,
-        Left,
-        Center,
-        Right
-    }
-
-    public enum VAlign
-    {
-        Default,
-        Top,
-        Middle,
-        Bottom
-    }
-
-    // Look of a control or tool; the designers set these, the stand-in controls do not draw them.
+    // Look of a control or tool; the stand-in controls carry it without drawing it.
     public class Appearance
     {
         // An image or an index into an image list (the designers use indexes).
         public object Image { get; set; }
-        public HAlign TextHAlign { get; set; }
-        public VAlign TextVAlign { get; set; }
-        public Color BackColor { get; set; }
-        public Color ForeColor { get; set; }
+    }
+
+    // By position or by key (null when none has it), add, enumerate.
+    public class KeyedItems<T> : IEnumerable<T> where T : class
+    {
+        private readonly List<T> items = new List<T>();
+        private readonly Func<T, string> keyOf;
+
+        internal KeyedItems(Func<T, string> keyOf)
+        {
+            this.keyOf = keyOf;
+        }
+
+        public int Count => items.Count;
+        public T this[int index] => items[index];
+        public T this[string key] => items.FirstOrDefault(i => keyOf(i) == key);
+
+        public bool Exists(string key)
+        {
+            return this[key] != null;
+        }
+
+        public virtual T Add(T item)
+        {
+            items.Add(item);
+            return item;
+        }
+
+        public void AddRange(T[] range)
+        {
+            foreach (T item in range)
+            {
+                Add(item);
+            }
+        }
+
+        public IEnumerator<T> GetEnumerator()
+        {
+            return items.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
     }
 }
 

@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Erp.UI.App.CustomerPartXRefEntry;
+using Ice.Lib;
+using Ice.Lib.Framework;
+using Infragistics.Win.UltraWinToolbars;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// Opens the screen as the host does (ProcessCaller -> Launch -> Transaction + form) on a fresh
+    /// seed store and drives it as a user would; dialogs are answered through the stand-in's seam.
+    /// </summary>
+    internal sealed class Screen : IDisposable
+    {
+        /// <summary>Answers for the next message boxes; when empty, Yes (or OK) is pressed.</summary>
+        public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        public readonly List<string> Messages = new List<string>();
+        public readonly List<Form> Launched = new List<Form>();
+        /// <summary>Picks rows in a search or selection dialog (null cancels); the first row by default.</summary>
+        public Func<DataTable, int[]> Choose = rows => rows.Rows.Count > 0 ? new[] { 0 } : null;
+        public readonly CustomerPartXRefForm Form;
+        public readonly Transaction Trans;
+
+        public Screen(string valueIn = null)
+        {
+            Erp.Server.Store.Reset();
+            DialogSeam.Message = (text, caption, buttons) =>
+            {
+                Messages.Add(text);
+                return Answers.Count > 0 ? Answers.Dequeue() : buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
+            };
+            DialogSeam.Choose = (title, rows, multi) => Choose(rows);
+            ProcessCaller.FormLaunched += Launched.Add;
+            Form = (CustomerPartXRefForm)ProcessCaller.LaunchForm(null, "Erp.UI.CustomerPartXRefEntry", new LaunchFormOptions { ValueIn = valueIn });
+            Trans = Get<Transaction>(Form, "trans");
+            Pump();
+        }
+
+        public MainPanel Main => Get<MainPanel>(Form, "mainPanel1");
+        public customerPanel Customer => Main.customerPanel;
+        public customerPartDetail Detail => Customer.principalDockPanel1.detailPanel1;
+        public EpiUltraGrid ListGrid => Main.headerListPanel1.GrdList;
+        public EpiUltraGrid DetailGrid => Customer.principalDockPanel1.listCustXPrtPanel1.GrdList;
+        public UltraToolbarsManager Toolbars => Get<UltraToolbarsManager>(Form, "baseToolbarsManager");
+
+        public DataRowView Cross => Trans.CrossView.HasRow ? Trans.CrossView.dataView[Trans.CrossView.Row] : null;
+
+        public static T Get<T>(object owner, string field)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo info = type.GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (info != null)
+                {
+                    return (T)info.GetValue(owner);
+                }
+            }
+            throw new MissingFieldException(owner.GetType().Name, field);
+        }
+
+        public static void Raise(Control control, string method, EventArgs args)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
+        }
+
+        /// <summary>The user types into the box and leaves it; false when the entry is refused.</summary>
+        public bool Type(Control box, string text)
+        {
+            Raise(box, "OnEnter", EventArgs.Empty);
+            box.Text = text;
+            return Leave(box);
+        }
+
+        public bool Leave(Control control)
+        {
+            CancelEventArgs args = new CancelEventArgs();
+            Raise(control, "OnValidating", args);
+            if (!args.Cancel)
+            {
+                Raise(control, "OnValidated", EventArgs.Empty);
+            }
+            Pump();
+            return !args.Cancel;
+        }
+
+        public void Tool(string key)
+        {
+            Toolbars.Tools[key].PerformClick();
+            Pump();
+        }
+
+        public void Click(Control button)
+        {
+            Raise(button, "OnClick", EventArgs.Empty);
+            Pump();
+        }
+
+        public void Load(string custId)
+        {
+            Type(Customer.txtCustomerId, custId);
+        }
+
+        /// <summary>The user clicks a row of the grid.</summary>
+        public void SelectRow(EpiUltraGrid grid, int row)
+        {
+            Raise(grid, "OnEnter", EventArgs.Empty);
+            grid.CurrentCell = grid.Rows[row].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+            Pump();
+        }
+
+        /// <summary>The user picks an item of a drop-down.</summary>
+        public void Pick(Control combo, string text)
+        {
+            while (!(combo is ComboBox))
+            {
+                combo = combo.Controls[0];
+            }
+            ComboBox box = (ComboBox)combo;
+            box.SelectedIndex = box.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf(text);
+            Pump();
+        }
+
+        public static int[] RowsWhere(DataTable rows, string column, params string[] values)
+        {
+            return values.Select(v => rows.Rows.IndexOf(rows.Rows.Cast<DataRow>().First(r => r[column].ToString() == v))).ToArray();
+        }
+
+        public static void Pump()
+        {
+            for (int i = 0; i < 3; i++)
+            {
+                Application.DoEvents();
+            }
+        }
+
+        public void Dispose()
+        {
+            Answers.Clear();
+            Answers.Enqueue(DialogResult.No);
+            foreach (Form form in Launched.Where(f => !f.IsDisposed).Reverse())
+            {
+                form.Close();
+                form.Dispose();
+            }
+            ProcessCaller.FormLaunched -= Launched.Add;
+            DialogSeam.Message = null;
+            DialogSeam.Choose = null;
+        }
+    }
+}
