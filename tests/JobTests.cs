@@ -234,8 +234,9 @@ namespace Tests
                 s.Type(s.Customer.txtPartNum, "AD-7781");
                 s.Type(s.Detail.txtPartDescription, "changed");
                 s.Tool("RefreshTool");
-                Assert.Equal("AD-7781", s.Cross["XPartNum"]);
-                Assert.Equal("Bolt, zinc plated", s.Cross["PartDescription"]);
+                Assert.Equal("AD-BOLT-8", s.Cross["XPartNum"]);
+                Assert.Equal("Bolt, hex, M8 x 40", s.Cross["PartDescription"]);
+                Assert.False(s.Trans.CrossView.dataView.Table.DataSet.HasChanges());
             }
         }
 
@@ -276,6 +277,8 @@ namespace Tests
             {
                 s.Load("ADDISON");
                 s.Type(s.Customer.txtPartNum, "AD-7781");
+                s.Customer.principalDockPanel1.ActivateSheet("listPanel");
+                s.SelectRow(s.DetailGrid, 2);
                 Screen.Raise(s.Detail.txtXPartNum, "OnEnter", System.EventArgs.Empty);
                 s.Detail.txtXPartNum.ContextMenuStrip.Items[0].PerformClick();
                 Screen.Pump();
@@ -322,6 +325,8 @@ namespace Tests
                 Assert.True((bool)s.Cross["ProductionPartNumIsValid"]);
 
                 s.Tool("NewTool");
+                Assert.True(s.Detail.txtXPartNum.ReadOnly);
+                s.Type(s.Customer.txtPartNum, "3001");
                 Assert.False(s.Detail.txtXPartNum.ReadOnly);
                 Assert.True(s.Customer.txtCustomerId.ReadOnly);
             }

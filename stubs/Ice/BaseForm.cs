@@ -158,7 +158,11 @@ namespace Ice.Lib.Framework
         /// <summary>Runs a tool as the toolbar does: the active control's value is committed first.</summary>
         private void OnToolClick(string key)
         {
-            Validate();
+            EpiTextBox box = ActiveControlDeep() as EpiTextBox;
+            if (box != null)
+            {
+                box.CommitEdit();
+            }
             epiTrans.SetCurrentEvent(key == "SaveTool" ? TransactionEvent.Update : key == "DeleteTool" ? TransactionEvent.Delete : key == "NewTool" ? TransactionEvent.AddNew : TransactionEvent.None);
             try
             {

@@ -74,6 +74,18 @@ namespace Ice.Lib.Framework
         }
 
         internal EpiTransaction BoundTrans;
+
+        /// <summary>Validates the box as leaving it does (the toolbar commits the active box so).</summary>
+        internal void CommitEdit()
+        {
+            CancelEventArgs args = new CancelEventArgs();
+            OnValidating(args);
+            if (!args.Cancel)
+            {
+                OnValidated(EventArgs.Empty);
+            }
+        }
+
         internal bool InValidation;
         internal bool RefreshSkipped;
 

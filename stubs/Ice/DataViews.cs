@@ -38,6 +38,7 @@ namespace Ice.Lib.Framework
 
         public object Sender { get; private set; }
         public int Row { get; private set; }
+
         public EpiTransaction.NotifyType NotifyType { get; private set; }
         public bool ChangeGridPropsCurrentRowOnly { get; set; }
         public bool NotifyTree { get; set; } = true;
@@ -73,7 +74,16 @@ namespace Ice.Lib.Framework
             get { return view; }
             set
             {
+                if (view != null)
+                {
+                    view.ListChanged -= TrackPosition;
+                }
                 view = value;
+                if (view != null)
+                {
+                    view.ListChanged += TrackPosition;
+                    TrackPosition(view, new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.Reset, -1));
+                }
                 foreach (EpiUltraGrid grid in Grids)
                 {
                     grid.BindView(this);
@@ -82,6 +92,16 @@ namespace Ice.Lib.Framework
         }
 
         public int Row { get; private set; }
+
+        /// <summary>Keeps the current row within the rows as they come and go, as a binding position does.</summary>
+        private void TrackPosition(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged)
+            {
+                return;
+            }
+            Row = view.Count == 0 ? -1 : Row < 0 ? 0 : System.Math.Min(Row, view.Count - 1);
+        }
 
         public string ViewName { get; internal set; }
 
