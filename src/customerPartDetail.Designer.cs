@@ -66,7 +66,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             this.lblXPartNum.Location = new System.Drawing.Point(8, 10);
             this.lblXPartNum.Name = "lblXPartNum";
-            this.lblXPartNum.Size = new System.Drawing.Size(140, 20);
+            this.lblXPartNum.Size = new System.Drawing.Size(125, 20);
             this.lblXPartNum.TabIndex = 0;
             resources.ApplyResources(this.lblXPartNum, "lblXPartNum");
             // 
@@ -75,16 +75,16 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             this.txtXPartNum.DBColumn = "XPartNum";
             this.txtXPartNum.EpiBinding = "CrossView.XPartNum";
             this.txtXPartNum.EpiLabel = "lblXPartNum";
-            this.txtXPartNum.Location = new System.Drawing.Point(150, 8);
+            this.txtXPartNum.Location = new System.Drawing.Point(135, 8);
             this.txtXPartNum.Name = "txtXPartNum";
-            this.txtXPartNum.Size = new System.Drawing.Size(170, 21);
+            this.txtXPartNum.Size = new System.Drawing.Size(160, 21);
             this.txtXPartNum.TabIndex = 1;
             // 
             // lblXRevisionNum
             // 
             this.lblXRevisionNum.Location = new System.Drawing.Point(8, 36);
             this.lblXRevisionNum.Name = "lblXRevisionNum";
-            this.lblXRevisionNum.Size = new System.Drawing.Size(140, 20);
+            this.lblXRevisionNum.Size = new System.Drawing.Size(125, 20);
             this.lblXRevisionNum.TabIndex = 2;
             resources.ApplyResources(this.lblXRevisionNum, "lblXRevisionNum");
             // 
@@ -93,16 +93,16 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             this.txtXRevisionNum.DBColumn = "XRevisionNum";
             this.txtXRevisionNum.EpiBinding = "CrossView.XRevisionNum";
             this.txtXRevisionNum.EpiLabel = "lblXRevisionNum";
-            this.txtXRevisionNum.Location = new System.Drawing.Point(150, 34);
+            this.txtXRevisionNum.Location = new System.Drawing.Point(135, 34);
             this.txtXRevisionNum.Name = "txtXRevisionNum";
-            this.txtXRevisionNum.Size = new System.Drawing.Size(170, 21);
+            this.txtXRevisionNum.Size = new System.Drawing.Size(160, 21);
             this.txtXRevisionNum.TabIndex = 3;
             // 
             // lblPartDescription
             // 
             this.lblPartDescription.Location = new System.Drawing.Point(8, 62);
             this.lblPartDescription.Name = "lblPartDescription";
-            this.lblPartDescription.Size = new System.Drawing.Size(140, 20);
+            this.lblPartDescription.Size = new System.Drawing.Size(125, 20);
             this.lblPartDescription.TabIndex = 4;
             resources.ApplyResources(this.lblPartDescription, "lblPartDescription");
             // 
@@ -111,16 +111,16 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             this.txtPartDescription.DBColumn = "PartDescription";
             this.txtPartDescription.EpiBinding = "CrossView.PartDescription";
             this.txtPartDescription.EpiLabel = "lblPartDescription";
-            this.txtPartDescription.Location = new System.Drawing.Point(150, 60);
+            this.txtPartDescription.Location = new System.Drawing.Point(135, 60);
             this.txtPartDescription.Name = "txtPartDescription";
-            this.txtPartDescription.Size = new System.Drawing.Size(170, 21);
+            this.txtPartDescription.Size = new System.Drawing.Size(160, 21);
             this.txtPartDescription.TabIndex = 5;
             // 
             // lblEDIContainerType
             // 
             this.lblEDIContainerType.Location = new System.Drawing.Point(8, 88);
             this.lblEDIContainerType.Name = "lblEDIContainerType";
-            this.lblEDIContainerType.Size = new System.Drawing.Size(140, 20);
+            this.lblEDIContainerType.Size = new System.Drawing.Size(125, 20);
             this.lblEDIContainerType.TabIndex = 6;
             resources.ApplyResources(this.lblEDIContainerType, "lblEDIContainerType");
             // 
@@ -129,16 +129,16 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             this.txtEDIContainerType.DBColumn = "EDIContainerType";
             this.txtEDIContainerType.EpiBinding = "CrossView.EDIContainerType";
             this.txtEDIContainerType.EpiLabel = "lblEDIContainerType";
-            this.txtEDIContainerType.Location = new System.Drawing.Point(150, 86);
+            this.txtEDIContainerType.Location = new System.Drawing.Point(135, 86);
             this.txtEDIContainerType.Name = "txtEDIContainerType";
-            this.txtEDIContainerType.Size = new System.Drawing.Size(170, 21);
+            this.txtEDIContainerType.Size = new System.Drawing.Size(160, 21);
             this.txtEDIContainerType.TabIndex = 7;
             // 
             // lblProductionPartNum
             // 
             this.lblProductionPartNum.Location = new System.Drawing.Point(8, 114);
             this.lblProductionPartNum.Name = "lblProductionPartNum";
-            this.lblProductionPartNum.Size = new System.Drawing.Size(140, 20);
+            this.lblProductionPartNum.Size = new System.Drawing.Size(125, 20);
             this.lblProductionPartNum.TabIndex = 8;
             resources.ApplyResources(this.lblProductionPartNum, "lblProductionPartNum");
             // 
@@ -147,16 +147,16 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             this.txtProductionPartNum.DBColumn = "ProductionPartNum";
             this.txtProductionPartNum.EpiBinding = "CrossView.ProductionPartNum";
             this.txtProductionPartNum.EpiLabel = "lblProductionPartNum";
-            this.txtProductionPartNum.Location = new System.Drawing.Point(150, 112);
+            this.txtProductionPartNum.Location = new System.Drawing.Point(135, 112);
             this.txtProductionPartNum.Name = "txtProductionPartNum";
-            this.txtProductionPartNum.Size = new System.Drawing.Size(170, 21);
+            this.txtProductionPartNum.Size = new System.Drawing.Size(160, 21);
             this.txtProductionPartNum.TabIndex = 9;
             // 
             // lblProductionPartNumIsValid
             // 
             this.lblProductionPartNumIsValid.Location = new System.Drawing.Point(8, 140);
             this.lblProductionPartNumIsValid.Name = "lblProductionPartNumIsValid";
-            this.lblProductionPartNumIsValid.Size = new System.Drawing.Size(140, 20);
+            this.lblProductionPartNumIsValid.Size = new System.Drawing.Size(125, 20);
             this.lblProductionPartNumIsValid.TabIndex = 10;
             resources.ApplyResources(this.lblProductionPartNumIsValid, "lblProductionPartNumIsValid");
             // 
@@ -165,7 +165,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             this.chkProductionPartNumIsValid.DBColumn = "ProductionPartNumIsValid";
             this.chkProductionPartNumIsValid.EpiBinding = "CrossView.ProductionPartNumIsValid";
             this.chkProductionPartNumIsValid.EpiLabel = "lblProductionPartNumIsValid";
-            this.chkProductionPartNumIsValid.Location = new System.Drawing.Point(150, 138);
+            this.chkProductionPartNumIsValid.Location = new System.Drawing.Point(135, 138);
             this.chkProductionPartNumIsValid.Name = "chkProductionPartNumIsValid";
             this.chkProductionPartNumIsValid.Size = new System.Drawing.Size(16, 17);
             this.chkProductionPartNumIsValid.TabIndex = 11;
@@ -174,7 +174,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             this.lblServicePartNum.Location = new System.Drawing.Point(8, 166);
             this.lblServicePartNum.Name = "lblServicePartNum";
-            this.lblServicePartNum.Size = new System.Drawing.Size(140, 20);
+            this.lblServicePartNum.Size = new System.Drawing.Size(125, 20);
             this.lblServicePartNum.TabIndex = 12;
             resources.ApplyResources(this.lblServicePartNum, "lblServicePartNum");
             // 
@@ -183,16 +183,16 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             this.txtServicePartNum.DBColumn = "ServicePartNum";
             this.txtServicePartNum.EpiBinding = "CrossView.ServicePartNum";
             this.txtServicePartNum.EpiLabel = "lblServicePartNum";
-            this.txtServicePartNum.Location = new System.Drawing.Point(150, 164);
+            this.txtServicePartNum.Location = new System.Drawing.Point(135, 164);
             this.txtServicePartNum.Name = "txtServicePartNum";
-            this.txtServicePartNum.Size = new System.Drawing.Size(170, 21);
+            this.txtServicePartNum.Size = new System.Drawing.Size(160, 21);
             this.txtServicePartNum.TabIndex = 13;
             // 
             // lblServicePartNumIsValid
             // 
             this.lblServicePartNumIsValid.Location = new System.Drawing.Point(8, 192);
             this.lblServicePartNumIsValid.Name = "lblServicePartNumIsValid";
-            this.lblServicePartNumIsValid.Size = new System.Drawing.Size(140, 20);
+            this.lblServicePartNumIsValid.Size = new System.Drawing.Size(125, 20);
             this.lblServicePartNumIsValid.TabIndex = 14;
             resources.ApplyResources(this.lblServicePartNumIsValid, "lblServicePartNumIsValid");
             // 
@@ -201,7 +201,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             this.chkServicePartNumIsValid.DBColumn = "ServicePartNumIsValid";
             this.chkServicePartNumIsValid.EpiBinding = "CrossView.ServicePartNumIsValid";
             this.chkServicePartNumIsValid.EpiLabel = "lblServicePartNumIsValid";
-            this.chkServicePartNumIsValid.Location = new System.Drawing.Point(150, 190);
+            this.chkServicePartNumIsValid.Location = new System.Drawing.Point(135, 190);
             this.chkServicePartNumIsValid.Name = "chkServicePartNumIsValid";
             this.chkServicePartNumIsValid.Size = new System.Drawing.Size(16, 17);
             this.chkServicePartNumIsValid.TabIndex = 15;
@@ -210,7 +210,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             this.lblSNOverride.Location = new System.Drawing.Point(8, 218);
             this.lblSNOverride.Name = "lblSNOverride";
-            this.lblSNOverride.Size = new System.Drawing.Size(140, 20);
+            this.lblSNOverride.Size = new System.Drawing.Size(125, 20);
             this.lblSNOverride.TabIndex = 16;
             resources.ApplyResources(this.lblSNOverride, "lblSNOverride");
             // 
@@ -219,7 +219,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             this.chkSNOverride.DBColumn = "SNOverride";
             this.chkSNOverride.EpiBinding = "CrossView.SNOverride";
             this.chkSNOverride.EpiLabel = "lblSNOverride";
-            this.chkSNOverride.Location = new System.Drawing.Point(150, 216);
+            this.chkSNOverride.Location = new System.Drawing.Point(135, 216);
             this.chkSNOverride.Name = "chkSNOverride";
             this.chkSNOverride.Size = new System.Drawing.Size(16, 17);
             this.chkSNOverride.TabIndex = 17;
@@ -228,7 +228,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             this.lblSNPrefixExampleSuffix.Location = new System.Drawing.Point(8, 244);
             this.lblSNPrefixExampleSuffix.Name = "lblSNPrefixExampleSuffix";
-            this.lblSNPrefixExampleSuffix.Size = new System.Drawing.Size(140, 20);
+            this.lblSNPrefixExampleSuffix.Size = new System.Drawing.Size(125, 20);
             this.lblSNPrefixExampleSuffix.TabIndex = 18;
             resources.ApplyResources(this.lblSNPrefixExampleSuffix, "lblSNPrefixExampleSuffix");
             // 
@@ -237,14 +237,14 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             this.txtSNPrefixExampleSuffix.DBColumn = "SNPrefixExampleSuffix";
             this.txtSNPrefixExampleSuffix.EpiBinding = "CrossView.SNPrefixExampleSuffix";
             this.txtSNPrefixExampleSuffix.EpiLabel = "lblSNPrefixExampleSuffix";
-            this.txtSNPrefixExampleSuffix.Location = new System.Drawing.Point(150, 242);
+            this.txtSNPrefixExampleSuffix.Location = new System.Drawing.Point(135, 242);
             this.txtSNPrefixExampleSuffix.Name = "txtSNPrefixExampleSuffix";
-            this.txtSNPrefixExampleSuffix.Size = new System.Drawing.Size(170, 21);
+            this.txtSNPrefixExampleSuffix.Size = new System.Drawing.Size(160, 21);
             this.txtSNPrefixExampleSuffix.TabIndex = 19;
             // 
             // serialNoDetailPanel1
             // 
-            this.serialNoDetailPanel1.Location = new System.Drawing.Point(330, 4);
+            this.serialNoDetailPanel1.Location = new System.Drawing.Point(300, 4);
             this.serialNoDetailPanel1.Name = "serialNoDetailPanel1";
             this.serialNoDetailPanel1.Size = new System.Drawing.Size(534, 190);
             this.serialNoDetailPanel1.TabIndex = 20;

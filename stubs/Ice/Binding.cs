@@ -174,7 +174,11 @@ namespace Ice.Lib.Framework
             tree.EndUpdate();
         }
 
-        public static void ApplyStyles(Control control, HashSet<SettingStyle> styles)
+        /// <summary>
+        /// Applies the rules' styles; a control whose view has no current row is locked too,
+        /// unless it is a key field or code has opened it (IsEpiReadOnly = false).
+        /// </summary>
+        public static void ApplyStyles(Control control, HashSet<SettingStyle> styles, bool viewHasRow)
         {
             bool readOnly = styles.Contains(SettingStyle.ReadOnly) || styles.Contains(SettingStyle.Disabled);
             bool visible = !styles.Contains(SettingStyle.Invisible);
@@ -182,26 +186,28 @@ namespace Ice.Lib.Framework
             if (control is EpiTextBox)
             {
                 EpiTextBox text = (EpiTextBox)control;
-                text.ReadOnly = readOnly || text.IsEpiReadOnly;
+                bool open = text.EpiKeyField || (text.IsEpiReadOnlySet && !text.IsEpiReadOnly);
+                text.ReadOnly = readOnly || text.IsEpiReadOnly || (!viewHasRow && !open);
                 label = text.EpiLabel;
             }
             else if (control is EpiButton)
             {
                 EpiButton button = (EpiButton)control;
-                button.Enabled = !readOnly && !button.IsEpiReadOnly && !button.ReadOnly;
+                bool open = button.EpiKeyField || (button.IsEpiReadOnlySet && !button.IsEpiReadOnly);
+                button.Enabled = !readOnly && !button.IsEpiReadOnly && !button.ReadOnly && (viewHasRow || open);
             }
             else if (control is EpiCheckBox)
             {
-                control.Enabled = !readOnly;
+                control.Enabled = !readOnly && viewHasRow;
                 label = ((EpiCheckBox)control).EpiLabel;
             }
             else if (control is EpiRadioButton)
             {
-                control.Enabled = !readOnly;
+                control.Enabled = !readOnly && viewHasRow;
             }
             else if (control is EpiUltraCombo)
             {
-                ((EpiUltraCombo)control).ReadOnly = readOnly;
+                ((EpiUltraCombo)control).ReadOnly = readOnly || !viewHasRow;
                 label = ((EpiUltraCombo)control).EpiLabel;
             }
             else

@@ -1,6 +1,7 @@
 // Stand-in for the client framework's controls (Ice.Lib.Framework.Epi*): plain WinForms controls
 // carrying the binding properties the screen's designers set ("View.Column" in EpiBinding).
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -30,7 +31,33 @@ namespace Ice.Lib.Framework
 
     public class EpiBasePanel : UserControl
     {
+        private static readonly System.Reflection.FieldInfo DistRight = typeof(Control).GetField("dist_right", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        private static readonly System.Reflection.FieldInfo DistBottom = typeof(Control).GetField("dist_bottom", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        private System.Collections.Generic.Dictionary<Control, Size> designedDistances;
+
         public string EpiGuid { get; set; }
+
+        /// <summary>
+        /// Mono measures an anchored child's distances to the right and bottom edges whenever the
+        /// child is placed, also before the designer sizes the panel; the distances the designer
+        /// meant (those at the first layout) are kept for every layout.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            if (DistRight != null && DistBottom != null)
+            {
+                if (designedDistances == null)
+                {
+                    designedDistances = Controls.Cast<Control>().ToDictionary(c => c, c => new Size(ClientSize.Width - c.Right, ClientSize.Height - c.Bottom));
+                }
+                foreach (System.Collections.Generic.KeyValuePair<Control, Size> designed in designedDistances)
+                {
+                    DistRight.SetValue(designed.Key, designed.Value.Width);
+                    DistBottom.SetValue(designed.Key, designed.Value.Height);
+                }
+            }
+            base.OnLayout(e);
+        }
     }
 
     /// <summary>A panel whose areas and tabs are laid out by its dock manager.</summary>
@@ -64,8 +91,17 @@ namespace Ice.Lib.Framework
         public string EpiGuid { get; set; }
         public string EpiLabel { get; set; }
         public bool EpiKeyField { get; set; }
-        public bool IsEpiReadOnly { get; set; }
         public Infragistics.Win.Appearance Appearance { get; set; }
+
+        /// <summary>Set by code: true locks the box; false keeps it open even while its view has no row.</summary>
+        public bool IsEpiReadOnly
+        {
+            get { return isEpiReadOnly; }
+            set { isEpiReadOnly = value; IsEpiReadOnlySet = true; }
+        }
+
+        private bool isEpiReadOnly;
+        internal bool IsEpiReadOnlySet;
 
         public object Value
         {
@@ -142,7 +178,16 @@ namespace Ice.Lib.Framework
         public string DBColumn { get; set; }
         public string EpiGuid { get; set; }
         public bool EpiKeyField { get; set; }
-        public bool IsEpiReadOnly { get; set; }
+
+        /// <summary>Set by code: true locks the button; false keeps it open even while its view has no row.</summary>
+        public bool IsEpiReadOnly
+        {
+            get { return isEpiReadOnly; }
+            set { isEpiReadOnly = value; IsEpiReadOnlySet = true; }
+        }
+
+        private bool isEpiReadOnly;
+        internal bool IsEpiReadOnlySet;
 
         public bool ReadOnly
         {

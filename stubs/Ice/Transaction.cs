@@ -396,7 +396,11 @@ namespace Ice.Lib.Framework
             foreach (Control control in boundControls)
             {
                 HashSet<SettingStyle> set;
-                Binder.ApplyStyles(control, styles.TryGetValue(Binder.BindingOf(control), out set) ? set : none);
+                EpiDataView view;
+                string column;
+                string binding = Binder.BindingOf(control);
+                TryGetView(binding, out view, out column);
+                Binder.ApplyStyles(control, styles.TryGetValue(binding, out set) ? set : none, view.HasRow);
             }
             foreach (EpiDataView view in EpiDataViews.Values)
             {
