@@ -301,6 +301,7 @@ namespace Ice.Lib.Framework
                 }
                 if (control.ContextMenuStrip == null)
                 {
+                    control.ContextMenu = null;
                     control.ContextMenuStrip = new ContextMenuStrip();
                 }
                 EpiContextHandler handler = entry.Item3;
