@@ -37,6 +37,7 @@ namespace Tests
                 s.Type(s.Detail.txtXPartNum, "OB'9");
                 s.Tool("SaveTool");
                 Assert.Equal("OB'9", s.Cross["XPartNum"]);
+                Assert.Equal("", s.Cross["RowMod"]);
                 Assert.Equal(s.Trans.PartView.Row, s.Trans.FindRowPosition(s.Trans.PartView, "PartNum = '1002' AND XPartNum = 'OB''9'"));
             }
         }
