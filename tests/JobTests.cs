@@ -134,11 +134,7 @@ namespace Tests
                 Assert.Equal("B", s.Trans.PartView.dataView[0]["XRevisionNum"]);
                 Assert.Equal("U", s.Cross["RowMod"]);
 
-                s.DetailGrid.CurrentCell = s.DetailGrid.Rows[0].Cells["PartDescription"];
-                s.DetailGrid.BeginEdit(true);
-                s.DetailGrid.EditingControl.Text = "Washer, zinc";
-                s.DetailGrid.EndEdit();
-                Screen.Pump();
+                s.EditCell(s.DetailGrid, 0, "PartDescription", "Washer, zinc");
                 Assert.Equal("Washer, zinc", s.Trans.PartView.dataView[0]["PartDescription"]);
             }
         }

@@ -85,16 +85,22 @@ namespace Tests
         }
 
         [Fact]
-        public void ChangingThePartOfASavedMappingAsksFirst()
+        public void ChangingThePartOfASavedMappingAsksBeforeStartingANewOne()
         {
             using (Screen s = new Screen())
             {
                 s.Load("DALTON");
+                s.Customer.principalDockPanel1.ActivateSheet("listPanel");
                 s.Answers.Enqueue(DialogResult.No);
-                s.Trans.CrossView.dataView[0].Row["PartNum"] = "3001";
-                Assert.Contains("areYouSure", s.Messages);
-                Assert.Equal("1002", s.Trans.CrossView.dataView[0]["PartNum"]);
+                s.EditCell(s.DetailGrid, 0, "PartNum", "3001");
+                Assert.Equal(new[] { "areYouSure" }, s.Messages);
+                Assert.Equal("1002", s.Cross["PartNum"]);
                 Assert.False(s.Trans.CrossView.dataView.Table.DataSet.HasChanges());
+
+                s.EditCell(s.DetailGrid, 0, "PartNum", "3001");
+                Assert.Equal(new[] { "areYouSure", "areYouSure" }, s.Messages);
+                Assert.Equal("3001", s.Cross["PartNum"]);
+                Assert.Equal("A", s.Cross["RowMod"]);
             }
         }
 

@@ -116,6 +116,16 @@ namespace Tests
             Pump();
         }
 
+        /// <summary>The user types a value into a grid cell and leaves it.</summary>
+        public void EditCell(EpiUltraGrid grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+            Pump();
+        }
+
         /// <summary>The user picks an item of a drop-down.</summary>
         public void Pick(Control combo, string text)
         {

@@ -273,6 +273,12 @@ namespace Ice.Lib.Framework
                     BeginInvoke(new Action(() => boundView.Trans.RefreshBindings()));
                 }
             };
+            DataRow editedRow = null;
+            CellBeginEdit += (s, e) =>
+            {
+                DataRowView item = e.RowIndex >= 0 && e.RowIndex < Rows.Count ? Rows[e.RowIndex].DataBoundItem as DataRowView : null;
+                editedRow = item == null ? null : item.Row;
+            };
             DataError += (s, e) =>
             {
                 e.ThrowException = false;
@@ -282,7 +288,8 @@ namespace Ice.Lib.Framework
                 {
                     ex = ex.InnerException;
                 }
-                if (!(ex is UIException))
+                // A refusal restores the cell silently; so does an edit whose row the handlers removed.
+                if (!(ex is UIException) && !(editedRow != null && editedRow.RowState == DataRowState.Detached))
                 {
                     ExceptionBox.Show(ex ?? e.Exception);
                 }
