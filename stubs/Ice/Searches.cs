@@ -81,7 +81,8 @@ namespace Ice.Lib.Searches
                     return null;
                 }
 
-                return grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
+                // Rows as the table holds them, whatever order the user sorted the list into.
+                return grid.SelectedRows.Cast<DataGridViewRow>().Select(r => rows.Rows.IndexOf(((DataRowView)r.DataBoundItem).Row)).OrderBy(i => i).ToArray();
             }
         }
     }
