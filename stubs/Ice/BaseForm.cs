@@ -127,32 +127,34 @@ namespace Ice.Lib.Framework
 
         private void SetupTools(UltraToolbarsManager manager)
         {
+            // The strips are rebuilt once, for all the changes below.
+            manager.BeginInit();
             foreach (EpiDataView view in epiTrans.EpiDataViews.Values.Where(v => v.NewMenuKey != null))
             {
-                ButtonTool item = new ButtonTool(view.NewMenuKey);
-                item.SharedProps.Caption = view.NewMenuCaption;
-                manager.Tools.Add(item);
-                if (manager.Tools.Exists("NewMenuTool"))
-                {
-                    ((PopupMenuTool)manager.Tools["NewMenuTool"]).Tools.AddTool(view.NewMenuKey);
-                }
+                AddButton(manager, view.NewMenuKey, view.NewMenuCaption, "NewMenuTool");
             }
-            foreach (string key in new[] { "RefreshTool", "ClearTool" })
-            {
-                ButtonTool tool = new ButtonTool(key);
-                tool.SharedProps.Caption = key == "RefreshTool" ? "Refresh" : "Clear";
-                manager.Tools.Add(tool);
-                if (manager.Tools.Exists("EditMenu"))
-                {
-                    ((PopupMenuTool)manager.Tools["EditMenu"]).Tools.AddTool(key);
-                }
-                manager.Toolbars["Standard Tools"].Tools.AddTool(key);
-            }
+            AddButton(manager, "RefreshTool", "Refresh", "EditMenu");
+            AddButton(manager, "ClearTool", "Clear", "EditMenu");
+            manager.Toolbars["Standard Tools"].Tools.AddTool("RefreshTool");
+            manager.Toolbars["Standard Tools"].Tools.AddTool("ClearTool");
             foreach (string key in HostOnlyTools.Where(k => manager.Tools.Exists(k)))
             {
                 manager.Tools[key].SharedProps.Enabled = false;
             }
+            manager.EndInit();
             manager.ToolClick += (s, e) => OnToolClick(e.Tool.Key);
+        }
+
+        /// <summary>Adds a button tool, and an item of it to the popup menu <paramref name="popupKey"/> when there is one.</summary>
+        private static void AddButton(UltraToolbarsManager manager, string key, string caption, string popupKey)
+        {
+            ButtonTool tool = new ButtonTool(key);
+            tool.SharedProps.Caption = caption;
+            manager.Tools.Add(tool);
+            if (manager.Tools.Exists(popupKey))
+            {
+                ((PopupMenuTool)manager.Tools[popupKey]).Tools.AddTool(key);
+            }
         }
 
         /// <summary>Runs a tool as the toolbar does: the active control's value is committed first.</summary>
