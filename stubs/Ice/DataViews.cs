@@ -82,7 +82,7 @@ namespace Ice.Lib.Framework
                 if (view != null)
                 {
                     view.ListChanged += TrackPosition;
-                    TrackPosition(view, new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.Reset, -1));
+                    KeepRowInRange();
                 }
                 foreach (EpiUltraGrid grid in Grids)
                 {
@@ -93,13 +93,17 @@ namespace Ice.Lib.Framework
 
         public int Row { get; private set; }
 
-        /// <summary>Keeps the current row within the rows as they come and go, as a binding position does.</summary>
         private void TrackPosition(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
-            if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged)
+            if (e.ListChangedType != System.ComponentModel.ListChangedType.ItemChanged)
             {
-                return;
+                KeepRowInRange();
             }
+        }
+
+        /// <summary>Keeps the current row within the rows as they come and go, as a binding position does.</summary>
+        private void KeepRowInRange()
+        {
             Row = view.Count == 0 ? -1 : Row < 0 ? 0 : System.Math.Min(Row, view.Count - 1);
         }
 
