@@ -300,16 +300,53 @@ namespace Ice.Lib.Framework
 
         internal void BindView(EpiDataView view)
         {
+            Bind(view.dataView);
+        }
+
+        private void Bind(DataView rows)
+        {
             syncing = true;
             try
             {
                 DataMember = string.Empty;
-                DataSource = view.dataView;
+                DataSource = rows;
             }
             finally
             {
                 syncing = false;
             }
+        }
+
+        /// <summary>A header click sorts a copy of the view that the grid shows: the view's own rows and current row stay.</summary>
+        public override void Sort(DataGridViewColumn column, System.ComponentModel.ListSortDirection direction)
+        {
+            DataView rows = DataSource as DataView;
+            if (boundView != null && rows != null && rows == boundView.dataView && !IsCurrentCellInEditMode)
+            {
+                Bind(new DataView(rows.Table, rows.RowFilter, rows.Sort, rows.RowStateFilter));
+                column = Columns[column.Name];
+            }
+            base.Sort(column, direction);
+            if (boundView != null)
+            {
+                boundView.Trans.RefreshBindings();
+            }
+        }
+
+        /// <summary>The grid's rows may stand in another order than the view's: they are matched by their data row.</summary>
+        private static int IndexOf(IEnumerable<object> items, DataRow row)
+        {
+            int index = 0;
+            foreach (object item in items)
+            {
+                DataRowView rowView = item as DataRowView;
+                if (rowView != null && rowView.Row == row)
+                {
+                    return index;
+                }
+                index++;
+            }
+            return -1;
         }
 
         private void CheckUserMove()
@@ -318,21 +355,23 @@ namespace Ice.Lib.Framework
             {
                 return;
             }
-            int row = CurrentCell.RowIndex;
-            if (row >= 0 && row < boundView.dataView.Count && row != boundView.Row)
+            DataRowView item = Rows[CurrentCell.RowIndex].DataBoundItem as DataRowView;
+            int row = item == null ? -1 : IndexOf(boundView.dataView.Cast<object>(), item.Row);
+            if (row >= 0 && row != boundView.Row)
             {
                 boundView.Trans.LastView = boundView;
                 boundView.UserMovedTo(this, row);
             }
         }
 
-        /// <summary>Makes the view's current row the grid's current row (none when the view has none).</summary>
+        /// <summary>Makes the view's current row the grid's current row (none when the view has none), in the user's column.</summary>
         internal void ShowRow(EpiDataView view)
         {
             syncing = true;
             try
             {
-                if (!view.HasRow || view.Row >= Rows.Count)
+                int row = view.HasRow ? IndexOf(Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem), view.dataView[view.Row].Row) : -1;
+                if (row < 0)
                 {
                     if (CurrentCell != null && !IsCurrentCellInEditMode)
                     {
@@ -340,14 +379,15 @@ namespace Ice.Lib.Framework
                     }
                     return;
                 }
-                if (CurrentCell != null && CurrentCell.RowIndex == view.Row)
+                DataGridViewColumn column = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DataPropertyName != UserColumn).ThenBy(c => c.DisplayIndex).FirstOrDefault();
+                // On that row already: only a rebuild's move away from the user's column is undone.
+                if (CurrentCell != null && CurrentCell.RowIndex == row && (IsCurrentCellInEditMode || UserColumn == null || CurrentCell.OwningColumn == column))
                 {
                     return;
                 }
-                DataGridViewColumn first = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
-                if (first != null)
+                if (column != null)
                 {
-                    CurrentCell = Rows[view.Row].Cells[first.Index];
+                    CurrentCell = Rows[row].Cells[column.Index];
                 }
             }
             catch (InvalidOperationException)

@@ -303,18 +303,28 @@ namespace Ice.Lib.Framework
                 {
                     control.ContextMenu = null;
                     control.ContextMenuStrip = new ContextMenuStrip();
+                    if (control is EpiUltraGrid)
+                    {
+                        // A grid offers the items of the column of its current cell (a right-click makes the cell current).
+                        EpiUltraGrid grid = (EpiUltraGrid)control;
+                        ContextMenuStrip strip = control.ContextMenuStrip;
+                        strip.Opening += (s, e) =>
+                        {
+                            string at = grid.CurrentCell != null ? grid.CurrentCell.OwningColumn.DataPropertyName : null;
+                            foreach (ToolStripItem item in strip.Items)
+                            {
+                                item.Available = (string)item.Tag == at;
+                            }
+                            e.Cancel = !strip.Items.Cast<ToolStripItem>().Any(i => i.Available);
+                        };
+                    }
                 }
                 EpiContextHandler handler = entry.Item3;
                 control.ContextMenuStrip.Items.Add(entry.Item2, null, (s, e) =>
                 {
                     LastView = view;
-                    object value = view.HasRow ? view.dataView[view.Row][targetColumn] : null;
-                    if (column == null && control is EpiUltraGrid && ((EpiUltraGrid)control).CurrentCell != null && ((EpiUltraGrid)control).CurrentCell.OwningColumn.DataPropertyName != targetColumn)
-                    {
-                        return;
-                    }
-                    handler(control, value);
-                });
+                    handler(control, view.HasRow ? view.dataView[view.Row][targetColumn] : null);
+                }).Tag = targetColumn;
             }
         }
 

@@ -157,6 +157,7 @@ namespace Infragistics.Win.UltraWinGrid
         private bool insertPending;
         private bool rowsCheckPending;
         private CurrencyManager watched;
+        private int rowsRebuilt; // counts the rebindings and the changes of the rows (not of their values)
 
         public UltraGrid()
         {
@@ -168,6 +169,9 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public UltraGridLayout DisplayLayout { get; }
+
+        // The column of the cell that the user last made current, by a click or a key.
+        internal string UserColumn { get; private set; }
 
         // Raised before the user's delete of the selected rows (else the current row).
         public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
@@ -247,12 +251,18 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Escape && !CommitUserEdit(true))
+            {
+                return true;
+            }
             if (e.KeyCode == Keys.Delete && e.Modifiers == Keys.None && !IsCurrentCellInEditMode)
             {
                 DeleteRowsByUser();
                 return true;
             }
-            return base.ProcessDataGridViewKey(e);
+            bool handled = base.ProcessDataGridViewKey(e);
+            NoteUserColumn();
+            return handled;
         }
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
@@ -265,6 +275,45 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             }
             base.OnCellBeginEdit(e);
+        }
+
+        // A click commits the cell being edited first; a click on a row selector makes that row
+        // current, as a click on one of its cells does.
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (!CommitUserEdit(true))
+            {
+                return;
+            }
+            base.OnMouseDown(e);
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader && !IsTemplateRow(hit.RowIndex))
+            {
+                MoveToCell(hit.RowIndex, CurrentCell != null ? CurrentCell.ColumnIndex : -1);
+            }
+            NoteUserColumn();
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            CommitUserEdit(false);
+            base.OnLeave(e);
+        }
+
+        // Mono's grid may still name the cell that it moved to from a removed row when that row's
+        // place is gone too: there is nothing left to leave.
+        protected override void OnCellLeave(DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.RowIndex < Rows.Count && e.ColumnIndex < Rows.SharedRow(e.RowIndex).Cells.Count)
+            {
+                base.OnCellLeave(e);
+            }
+        }
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            rowsRebuilt++;
+            base.OnDataSourceChanged(e);
         }
 
         // A click in the add-new row counts as starting to edit it.
@@ -353,6 +402,10 @@ namespace Infragistics.Win.UltraWinGrid
         // the rows when they outnumber the list's.
         private void ManagerListChanged(object sender, ListChangedEventArgs e)
         {
+            if (e.ListChangedType != ListChangedType.ItemChanged)
+            {
+                rowsRebuilt++;
+            }
             if (e.ListChangedType != ListChangedType.ItemAdded || !IsHandleCreated || rowsCheckPending)
             {
                 return;
@@ -367,6 +420,58 @@ namespace Infragistics.Win.UltraWinGrid
                     watched.Refresh();
                 }
             }));
+        }
+
+        // Commits the cell being edited before the user's key, click or leaving goes on, with the grid
+        // out of edit mode: the handlers may refuse the value or rebuild the rows, which the grid's
+        // own commit does not survive (it commits again on each rebinding). False when they refused
+        // or rebuilt the rows: the key or click then ends there.
+        private bool CommitUserEdit(bool refocus)
+        {
+            DataGridViewCell cell = IsCurrentCellInEditMode ? CurrentCell : null;
+            CurrencyManager manager = BoundManager();
+            object item = cell == null ? null : cell.OwningRow.DataBoundItem;
+            PropertyDescriptor property = item == null || manager == null ? null : manager.GetItemProperties().Find(cell.OwningColumn.DataPropertyName, true);
+            if (property == null || property.IsReadOnly)
+            {
+                return true;
+            }
+            int column = cell.ColumnIndex;
+            int row = cell.RowIndex;
+            int rebuilt = rowsRebuilt;
+            try
+            {
+                object value = cell.ParseFormattedValue(cell.EditedFormattedValue, cell.InheritedStyle, null, null);
+                CancelEdit();
+                if (refocus)
+                {
+                    Focus();
+                }
+                if (Convert.ToString(value) != Convert.ToString(property.GetValue(item)))
+                {
+                    property.SetValue(item, value);
+                }
+            }
+            catch (Exception ex)
+            {
+                CancelEdit();
+                OnDataError(false, new DataGridViewDataErrorEventArgs(ex, column, cell.RowIndex, DataGridViewDataErrorContexts.Commit));
+                return false;
+            }
+            if (rowsRebuilt != rebuilt || cell.DataGridView != this)
+            {
+                return false;
+            }
+            OnCellEndEdit(new DataGridViewCellEventArgs(column, row));
+            return true;
+        }
+
+        private void NoteUserColumn()
+        {
+            if (CurrentCell != null)
+            {
+                UserColumn = CurrentCell.OwningColumn.DataPropertyName;
+            }
         }
 
         private bool MoveToCell(int row, int column)
