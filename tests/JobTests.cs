@@ -36,8 +36,8 @@ namespace Tests
                 Assert.Equal("S", s.Trans.CustomerView.dataView[0]["CustPartOpts"]);
                 Assert.Equal("ADDISON", Screen.Get<Ice.Lib.Framework.EpiTreeViewPanel>(s.Form, "epiTreeViewPanel1").EpiTreeView.Nodes[0].Text);
                 Assert.Equal(1, s.Trans.CustomerListView.dataView.Count);
-                Assert.Equal(7, s.Trans.PartView.dataView.Count);
-                Assert.Equal(7, s.DetailGrid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal(8, s.Trans.PartView.dataView.Count);
+                Assert.Equal(8, s.DetailGrid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Assert.False(s.Customer.txtPartNum.ReadOnly);
             }
         }
@@ -88,17 +88,19 @@ namespace Tests
         }
 
         [Fact]
-        public void Job06_PartSearchLoadsEachChosenPartOrFillsTheNewRow()
+        public void Job06_PartSearchOffersUnmappedPartsOrFillsTheNewRow()
         {
             using (Screen s = new Screen())
             {
-                s.Load("ADDISON");
-                s.Choose = rows => Screen.RowsWhere(rows, "PartNum", "2001", "3001");
+                s.Load("DALTON");
+                DataTable offered = null;
+                s.Choose = rows => Screen.RowsWhere(offered = rows, "PartNum", "3001");
                 s.Click(s.Customer.btnPartNum);
-                Assert.Equal("AD-CTRL-1", s.Cross["XPartNum"]);
-                Assert.Equal(new[] { "2001", "3001" }, s.Trans.PartView.dataView.Cast<DataRowView>().Select(r => r["PartNum"].ToString()));
+                Assert.Equal(new[] { "1001", "2001", "3001" }, offered.Rows.Cast<DataRow>().Select(r => r["PartNum"].ToString()));
+                Assert.Contains("areYouSure", s.Messages);
+                Assert.Equal("A", s.Cross["RowMod"]);
+                Assert.Equal("3001", s.Cross["PartNum"]);
 
-                s.Tool("NewTool");
                 s.Choose = rows => Screen.RowsWhere(rows, "PartNum", "2002");
                 s.Click(s.Customer.btnPartNum);
                 Assert.Equal("A", s.Cross["RowMod"]);

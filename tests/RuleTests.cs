@@ -1,7 +1,10 @@
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Erp.UI.App.CustomerPartXRefEntry;
+using Ice.Lib.Framework;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 
 namespace Tests
@@ -105,6 +108,38 @@ namespace Tests
         }
 
         [Fact]
+        public void InactivePartChosenForATypedNumberIsConfirmed()
+        {
+            using (Screen s = new Screen())
+            {
+                s.Load("ADDISON");
+                s.Tool("NewTool");
+                s.Customer.principalDockPanel1.ActivateSheet("listPanel");
+                s.Choose = rows => Screen.RowsWhere(rows, "PartNum", "9001");
+                s.Answers.Enqueue(DialogResult.No);
+                s.EditCell(s.DetailGrid, 0, "PartNum", "2002");
+                Assert.Equal(new[] { "Part 9001 is inactive." }, s.Messages);
+                Assert.Equal("", s.Cross["PartNum"]);
+            }
+        }
+
+        [Fact]
+        public void DeletingAMappingGoneFromTheServerReportsAndReloads()
+        {
+            using (Screen s = new Screen("1,1001,AD-7781"))
+            {
+                Form second = (Form)ProcessCaller.LaunchForm(null, "Erp.UI.CustomerPartXRefEntry", new LaunchFormOptions { ValueIn = "1,1001,AD-7781" });
+                Screen.Raise(Screen.Get<MainPanel>(second, "mainPanel1").customerPanel.principalDockPanel1.detailPanel1.txtXRevisionNum, "OnEnter", System.EventArgs.Empty);
+                Screen.Get<UltraToolbarsManager>(second, "baseToolbarsManager").Tools["DeleteTool"].PerformClick();
+                Screen.Raise(s.Detail.txtXRevisionNum, "OnEnter", System.EventArgs.Empty);
+                s.Messages.Clear();
+                s.Tool("DeleteTool");
+                Assert.Equal(new[] { "deleteConfirm", "The customer part cross reference was not found." }, s.Messages);
+                Assert.DoesNotContain("AD-7781", s.Trans.PartView.dataView.Cast<DataRowView>().Select(r => r["XPartNum"].ToString()));
+            }
+        }
+
+        [Fact]
         public void DeletingAnUnsavedRowDropsItWithoutTheServer()
         {
             using (Screen s = new Screen())
@@ -133,6 +168,7 @@ namespace Tests
 
                 s.Choose = rows => Screen.RowsWhere(rows, "SerialMaskId", "SN-LOT");
                 s.Click(Screen.Get<Control>(s.Detail.serialNoDetailPanel1, "btnSerialMasks"));
+                Assert.True(Screen.Get<RadioButton>(s.Detail.serialNoDetailPanel1, "rbGeneration").Checked);
                 Assert.False(((TextBox)prefix).ReadOnly);
                 s.Type(prefix, "ABCD");
                 Assert.Equal("AD", s.Cross["SNMaskPrefix"]);
@@ -155,7 +191,7 @@ namespace Tests
                 Assert.Equal("listHeaderPanel", Ice.Lib.Framework.FormFunctions.GetActiveSheetKey(s.Main));
                 s.ListGrid.PerformAction(UltraGridAction.AddRow);
                 Screen.Pump();
-                Assert.Equal(8, s.Trans.PartView.dataView.Count);
+                Assert.Equal(9, s.Trans.PartView.dataView.Count);
                 Assert.Equal("A", s.Trans.PartView.dataView[s.Trans.PartView.Row]["RowMod"]);
 
                 s.Tool("ClearTool");

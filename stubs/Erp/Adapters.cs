@@ -97,31 +97,15 @@ namespace Erp.Adapters
             return Search.Run(options, "Part Search", Store.Parts.Copy(), target);
         }
 
-        /// <summary>
-        /// The parts the customer (CustomArgs "CustNum") has cross references for, narrowed by the
-        /// CustomArgs "StartWith" (part number prefix), "PartDescription" (contained) and "TypeCode".
-        /// </summary>
+        /// <summary>The active parts the customer (CustomArgs "CustNum") has no cross reference for.</summary>
         public DataSet GetListFilterCustXPrt(SearchOptions options)
         {
             int custNum;
-            int.TryParse(Arg(options, "CustNum"), out custNum);
-            string start = Arg(options, "StartWith");
-            string description = Arg(options, "PartDescription");
-            string typeCode = Arg(options, "TypeCode");
+            int.TryParse(Convert.ToString(options.CustomArgs["CustNum"]), out custNum);
             PartListDataSet result = new PartListDataSet();
-            Store.CopyInto(result.PartList, Store.XRefsOf(custNum)
-                .Select(x => Store.Part(x["PartNum"].ToString()))
-                .Where(p => p != null)
-                .Distinct()
-                .Where(p => p["PartNum"].ToString().StartsWith(start, StringComparison.OrdinalIgnoreCase)
-                    && p["PartDescription"].ToString().IndexOf(description, StringComparison.OrdinalIgnoreCase) >= 0
-                    && (typeCode.Length == 0 || Store.Same(p["TypeCode"], typeCode))));
+            Store.CopyInto(result.PartList, Store.Parts.Rows.Cast<DataRow>()
+                .Where(p => !(bool)p["InActive"] && !Store.XRefsOf(custNum).Any(x => Store.Same(x["PartNum"], p["PartNum"].ToString()))));
             return result;
-        }
-
-        private static string Arg(SearchOptions options, string name)
-        {
-            return Convert.ToString(options.CustomArgs[name]) ?? string.Empty;
         }
     }
 
@@ -133,11 +117,6 @@ namespace Erp.Adapters
         }
 
         public SerialNumMaskingDataSet SerialNumMaskingData { get; }
-
-        public bool BOConnect()
-        {
-            return true;
-        }
 
         public DialogResult InvokeSearch(SearchOptions options)
         {

@@ -1,6 +1,7 @@
 // Stand-in for the application server's customer part cross reference service and its client
 // adapter (Erp.Adapters.CustomerPartXRefAdapter): loads, part number resolution, validations, save
-// and delete, done on the in-process store. A refusal shows its reason as a server error would be.
+// and delete, done on the in-process store. A refusal shows its reason as a server error would be;
+// the calls whose result the screen ignores (new row, delete) refuse by throwing, as the server does.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -82,13 +83,13 @@ namespace Erp.Adapters
             DataRow customer = Store.Customer(custNum);
             if (customer == null)
             {
-                return Refuse("Customer " + custNum + " not found.");
+                throw new InvalidOperationException("Customer " + custNum + " not found.");
             }
 
             DataRow part = string.IsNullOrEmpty(partNum) ? null : Store.Part(partNum);
             if (part == null && !string.IsNullOrEmpty(partNum))
             {
-                return Refuse("Part " + partNum + " not found.");
+                throw new InvalidOperationException("Part " + partNum + " not found.");
             }
 
             DataTable added = Store.Mappings(Enumerable.Empty<DataRow>());
@@ -326,7 +327,7 @@ namespace Erp.Adapters
 
             if (stored == null)
             {
-                return Refuse("The customer part cross reference was not found.");
+                throw new InvalidOperationException("The customer part cross reference was not found.");
             }
 
             Store.XRefs.Rows.Remove(stored);
@@ -337,11 +338,7 @@ namespace Erp.Adapters
         public bool Delete(DataRow row)
         {
             DataRowVersion version = row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default;
-            if (!DeleteByID(new[] { row["CustNum", version], row["PartNum", version], row["XPartNum", version], row["SysRowID", version] }))
-            {
-                return false;
-            }
-
+            DeleteByID(new[] { row["CustNum", version], row["PartNum", version], row["XPartNum", version], row["SysRowID", version] });
             if (row.RowState == DataRowState.Deleted)
             {
                 row.AcceptChanges();
