@@ -757,7 +757,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry
                }
                else
                {
-                  this.mainPanel1.customerPanel.principalDockPanel1.ActivateSheet("detailPanel");
+                  this.mainPanel1.customerPanel.principalDockPanel1.ActivateSheet("customerPanel");
                   this.mainPanel1.customerPanel.txtPartNum.Focus();
                }
             }
@@ -824,7 +824,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry
       protected override void OnClickClear()
       {
          trans.clearDataSets();
-         this.mainPanel1.ActivateSheet("customerPanel");
+         this.mainPanel1.ActivateSheet("detailPanel");
          this.mainPanel1.customerPanel.txtCustomerId.Focus();
       }
 
@@ -901,7 +901,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry
          {
             ExceptionBox.Show(ex);
          }
-         this.mainPanel1.ActivateSheet("customerPanel");
+         this.mainPanel1.ActivateSheet("detailPanel");
          this.mainPanel1.customerPanel.txtCustomerId.Focus();
       }
 

@@ -162,5 +162,17 @@ namespace Tests
                 Assert.Equal("detailPanel", Ice.Lib.Framework.FormFunctions.GetActiveSheetKey(s.Main));
             }
         }
+
+        [Fact]
+        public void NewOnTheLowerListTabShowsTheDetailFields()
+        {
+            using (Screen s = new Screen())
+            {
+                s.Load("ADDISON");
+                s.Customer.principalDockPanel1.ActivateSheet("listPanel");
+                s.Tool("NewTool");
+                Assert.Equal("customerPanel", Ice.Lib.Framework.FormFunctions.GetActiveSheetKey(s.Customer.principalDockPanel1));
+            }
+        }
     }
 }

@@ -66,11 +66,6 @@ namespace Infragistics.Win.UltraWinDock
 
         public Control Control { get; set; }
         public Rectangle OriginalControlBounds { get; set; }
-
-        internal bool Matches(string key)
-        {
-            return (Key != null && Key == key) || (Control != null && Control.Name == key);
-        }
     }
 
     public class DockAreaPane : DockablePaneBase
@@ -158,19 +153,19 @@ namespace Infragistics.Win.UltraWinDock
         // Pane key of the selected tab of the first tab group; null when there is none.
         public string ActivePaneKey => (groups.FirstOrDefault()?.SelectedTab?.Tag as DockableControlPane)?.Key;
 
-        // Selects the tab of the pane with that key, or whose control has that name; false if none.
+        // Selects the tab of the pane with that key; false if none.
         public bool ActivatePane(string key)
         {
             foreach (TabControl tabs in groups)
             {
-                TabPage page = tabs.TabPages.Cast<TabPage>().FirstOrDefault(p => ((DockableControlPane)p.Tag).Matches(key));
+                TabPage page = tabs.TabPages.Cast<TabPage>().FirstOrDefault(p => ((DockableControlPane)p.Tag).Key == key);
                 if (page != null)
                 {
                     tabs.SelectedTab = page;
                     return true;
                 }
             }
-            return placed.Any(p => p.Matches(key));
+            return placed.Any(p => p.Key == key);
         }
 
         public void BeginInit()
