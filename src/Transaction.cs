@@ -209,7 +209,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                 adapter.CustomerPartXRefList.Clear();
                 this.NotifyAll(Ice.Lib.Framework.EpiTransaction.NotifyType.Initialize, this.PartView);
                 this.NotifyAll(Ice.Lib.Framework.EpiTransaction.NotifyType.Initialize, this.CrossView);
-                this.createNewCustomerRow(Convert.ToInt32(customerAdapter.CustomerList.CustomerList[args.ProposedRow]["CustNum"]), customerAdapter.CustomerList.CustomerList[args.ProposedRow]["CustID"].ToString(), customerAdapter.CustomerList.CustomerList[args.ProposedRow]["Name"].ToString(), customerAdapter.CustomerList.CustomerList[args.ProposedRow]["CustPartOpts"].ToString());
+                this.createNewCustomerRow(Convert.ToInt32(CustomerListView.dataView[args.ProposedRow]["CustNum"]), CustomerListView.dataView[args.ProposedRow]["CustID"].ToString(), CustomerListView.dataView[args.ProposedRow]["Name"].ToString(), CustomerListView.dataView[args.ProposedRow]["CustPartOpts"].ToString());
                 this.CustomerListView.Notify(new Ice.Lib.Framework.EpiNotifyArgs(this, args.ProposedRow, Ice.Lib.Framework.EpiTransaction.NotifyType.Initialize));
             }
         }
@@ -1106,6 +1106,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                             // The remaining part numbers are captured before clearing so the list
                             // can be rebuilt without the deleted mapping.
                             string partNumList = string.Join("~", this.adapter.CustomerPartXRefList.CustXPrtList.AsEnumerable().Select(x => x.Field<string>("PartNum")).Distinct());
+                            string refPart = this.PartNum;
 
                             this.adapter.CustomerPartXRefData.Clear();
                             this.adapter.CustomerPartXRefList.Clear();
@@ -1116,7 +1117,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                                 this.PartView.ResetDataView(new DataView(this.adapter.CustomerPartXRefList.CustXPrtList));
                                 // Only PartNum is matched here because the deleted XPartNum no
                                 // longer exists in the reloaded list.
-                                filter = "PartNum = '" + this.PartNum.Replace("'", "''") + "'";
+                                filter = "PartNum = '" + refPart.Replace("'", "''") + "'";
                                 int position = FindRowPosition(this.PartView, filter);
 
                                 if (position > -1) {
@@ -1136,7 +1137,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                                 // With no list rows left, the detail for the part is still
                                 // requested, so surviving mappings can show. If there are none,
                                 // both grids are reset.
-                                adapter.GetCustPartXCustPartRef(Convert.ToInt32(this.CustomerView.dataView[this.CustomerView.Row]["CustNum"].ToString()), this.PartNum);
+                                adapter.GetCustPartXCustPartRef(Convert.ToInt32(this.CustomerView.dataView[this.CustomerView.Row]["CustNum"].ToString()), refPart);
 
                                 if (this.adapter.CustomerPartXRefData.CustXPrt.Count > 0) {
                                     this.CrossView.ResetDataView(new DataView(this.adapter.CustomerPartXRefData.CustXPrt));
@@ -1370,9 +1371,9 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                         return base.ValidateKeyField(tb);
                     }
                     
-                    // An unknown ID puts the current key field back into the box and rejects the
-                    // entry.
-                    tb.Text = this.KeyField;
+                    // An unknown ID puts the current customer's ID back into the box and rejects
+                    // the entry.
+                    tb.Text = this.CustID;
                     Ice.Lib.Framework.EpiString.DialogInfo dialogInfo = Ice.Lib.Framework.EpiString.GetDialogInfo("customerNotFound");
 
                     Ice.Lib.EpiMessageBox.ShowLocale("customerNotFound", "customerNotFound_title", MessageBoxButtons.OK, MessageBoxIcon.None);

@@ -174,5 +174,48 @@ namespace Tests
                 Assert.Equal("customerPanel", Ice.Lib.Framework.FormFunctions.GetActiveSheetKey(s.Customer.principalDockPanel1));
             }
         }
+
+        [Fact]
+        public void SavedDocumentOptionStaysAfterSwitchingCustomers()
+        {
+            using (Screen s = new Screen())
+            {
+                s.Choose = rows => Screen.RowsWhere(rows, "CustID", "DALTON", "O'BRIEN");
+                s.Tool("PrimarySearchTool");
+                s.Pick(s.Customer.cmbCustPartOpts, "Show customer part numbers on documents");
+                s.Tool("SaveTool");
+                s.Pick(Screen.Get<Control>(s.Form, "navControl"), "O'BRIEN");
+                s.Pick(Screen.Get<Control>(s.Form, "navControl"), "DALTON");
+                Assert.Equal("S", s.Trans.CustomerView.dataView[0]["CustPartOpts"]);
+            }
+        }
+
+        [Fact]
+        public void UnknownIdAfterACustomerPutsThatCustomersIdBack()
+        {
+            using (Screen s = new Screen())
+            {
+                s.Load("DALTON");
+                Assert.False(s.Type(s.Customer.txtCustomerId, "XYZ"));
+                Assert.Equal("DALTON", s.Customer.txtCustomerId.Text);
+                Assert.True(s.Leave(s.Customer.txtCustomerId));
+            }
+        }
+
+        [Fact]
+        public void DeleteStaysOnThePartOfTheDeletedMapping()
+        {
+            using (Screen s = new Screen())
+            {
+                s.Load("ADDISON");
+                s.Tool("NewTool");
+                s.Type(s.Customer.txtPartNum, "2002");
+                s.Type(s.Detail.txtXPartNum, "AD-HARN-13");
+                s.Tool("SaveTool");
+                s.Tool("DeleteTool");
+                Assert.Equal("2002", s.Cross["PartNum"]);
+                Assert.Equal("AD-HARN-12", s.Cross["XPartNum"]);
+            }
+        }
     }
 }
