@@ -64,6 +64,8 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // lblXPartNum
             // 
+            this.lblXPartNum.EpiGuid = "c2b20610-b642-4f9a-b406-fb6c7a32b4e5";
+            this.lblXPartNum.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.lblXPartNum.Location = new System.Drawing.Point(8, 10);
             this.lblXPartNum.Name = "lblXPartNum";
             this.lblXPartNum.Size = new System.Drawing.Size(125, 20);
@@ -72,8 +74,10 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // txtXPartNum
             // 
+            this.txtXPartNum.AutoSize = false;
             this.txtXPartNum.DBColumn = "XPartNum";
             this.txtXPartNum.EpiBinding = "CrossView.XPartNum";
+            this.txtXPartNum.EpiGuid = "5ab0eabe-4617-4b2e-bd6f-c00037d19732";
             this.txtXPartNum.EpiLabel = "lblXPartNum";
             this.txtXPartNum.Location = new System.Drawing.Point(135, 8);
             this.txtXPartNum.Name = "txtXPartNum";
@@ -82,6 +86,8 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // lblXRevisionNum
             // 
+            this.lblXRevisionNum.EpiGuid = "2a3dedb3-99e9-4598-9700-2b8b9c95874d";
+            this.lblXRevisionNum.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.lblXRevisionNum.Location = new System.Drawing.Point(8, 36);
             this.lblXRevisionNum.Name = "lblXRevisionNum";
             this.lblXRevisionNum.Size = new System.Drawing.Size(125, 20);
@@ -90,8 +96,10 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // txtXRevisionNum
             // 
+            this.txtXRevisionNum.AutoSize = false;
             this.txtXRevisionNum.DBColumn = "XRevisionNum";
             this.txtXRevisionNum.EpiBinding = "CrossView.XRevisionNum";
+            this.txtXRevisionNum.EpiGuid = "0fd4b3dd-33a9-44cb-89ce-9d8f1b24732f";
             this.txtXRevisionNum.EpiLabel = "lblXRevisionNum";
             this.txtXRevisionNum.Location = new System.Drawing.Point(135, 34);
             this.txtXRevisionNum.Name = "txtXRevisionNum";
@@ -100,6 +108,8 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // lblPartDescription
             // 
+            this.lblPartDescription.EpiGuid = "d817fdb8-aeaa-43df-b2ff-426d373a446d";
+            this.lblPartDescription.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.lblPartDescription.Location = new System.Drawing.Point(8, 62);
             this.lblPartDescription.Name = "lblPartDescription";
             this.lblPartDescription.Size = new System.Drawing.Size(125, 20);
@@ -108,8 +118,10 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // txtPartDescription
             // 
+            this.txtPartDescription.AutoSize = false;
             this.txtPartDescription.DBColumn = "PartDescription";
             this.txtPartDescription.EpiBinding = "CrossView.PartDescription";
+            this.txtPartDescription.EpiGuid = "27ded8af-fa5e-4c9d-a7e8-40b88fc01fd5";
             this.txtPartDescription.EpiLabel = "lblPartDescription";
             this.txtPartDescription.Location = new System.Drawing.Point(135, 60);
             this.txtPartDescription.Name = "txtPartDescription";
@@ -118,6 +130,8 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // lblEDIContainerType
             // 
+            this.lblEDIContainerType.EpiGuid = "4d808933-7b94-4d4e-b41c-e918df8471f7";
+            this.lblEDIContainerType.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.lblEDIContainerType.Location = new System.Drawing.Point(8, 88);
             this.lblEDIContainerType.Name = "lblEDIContainerType";
             this.lblEDIContainerType.Size = new System.Drawing.Size(125, 20);
@@ -126,8 +140,10 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // txtEDIContainerType
             // 
+            this.txtEDIContainerType.AutoSize = false;
             this.txtEDIContainerType.DBColumn = "EDIContainerType";
             this.txtEDIContainerType.EpiBinding = "CrossView.EDIContainerType";
+            this.txtEDIContainerType.EpiGuid = "3a50d178-5ba4-4a0b-bcb6-f7589a5c4087";
             this.txtEDIContainerType.EpiLabel = "lblEDIContainerType";
             this.txtEDIContainerType.Location = new System.Drawing.Point(135, 86);
             this.txtEDIContainerType.Name = "txtEDIContainerType";
@@ -136,6 +152,8 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // lblProductionPartNum
             // 
+            this.lblProductionPartNum.EpiGuid = "871ecec1-7d3a-48b6-a052-dcc726cf39eb";
+            this.lblProductionPartNum.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.lblProductionPartNum.Location = new System.Drawing.Point(8, 114);
             this.lblProductionPartNum.Name = "lblProductionPartNum";
             this.lblProductionPartNum.Size = new System.Drawing.Size(125, 20);
@@ -144,8 +162,10 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // txtProductionPartNum
             // 
+            this.txtProductionPartNum.AutoSize = false;
             this.txtProductionPartNum.DBColumn = "ProductionPartNum";
             this.txtProductionPartNum.EpiBinding = "CrossView.ProductionPartNum";
+            this.txtProductionPartNum.EpiGuid = "94c73141-607f-492d-aaf4-05569861685b";
             this.txtProductionPartNum.EpiLabel = "lblProductionPartNum";
             this.txtProductionPartNum.Location = new System.Drawing.Point(135, 112);
             this.txtProductionPartNum.Name = "txtProductionPartNum";
@@ -154,6 +174,8 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // lblProductionPartNumIsValid
             // 
+            this.lblProductionPartNumIsValid.EpiGuid = "c3da4202-a06b-4616-967c-dc3693433d25";
+            this.lblProductionPartNumIsValid.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.lblProductionPartNumIsValid.Location = new System.Drawing.Point(8, 140);
             this.lblProductionPartNumIsValid.Name = "lblProductionPartNumIsValid";
             this.lblProductionPartNumIsValid.Size = new System.Drawing.Size(125, 20);
@@ -164,6 +186,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             this.chkProductionPartNumIsValid.DBColumn = "ProductionPartNumIsValid";
             this.chkProductionPartNumIsValid.EpiBinding = "CrossView.ProductionPartNumIsValid";
+            this.chkProductionPartNumIsValid.EpiGuid = "380280a6-9a3c-41a3-a3f8-fa4dd6e05138";
             this.chkProductionPartNumIsValid.EpiLabel = "lblProductionPartNumIsValid";
             this.chkProductionPartNumIsValid.Location = new System.Drawing.Point(135, 138);
             this.chkProductionPartNumIsValid.Name = "chkProductionPartNumIsValid";
@@ -172,6 +195,8 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // lblServicePartNum
             // 
+            this.lblServicePartNum.EpiGuid = "3ff569e3-23be-4ce8-b7bb-63318658abd3";
+            this.lblServicePartNum.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.lblServicePartNum.Location = new System.Drawing.Point(8, 166);
             this.lblServicePartNum.Name = "lblServicePartNum";
             this.lblServicePartNum.Size = new System.Drawing.Size(125, 20);
@@ -180,8 +205,10 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // txtServicePartNum
             // 
+            this.txtServicePartNum.AutoSize = false;
             this.txtServicePartNum.DBColumn = "ServicePartNum";
             this.txtServicePartNum.EpiBinding = "CrossView.ServicePartNum";
+            this.txtServicePartNum.EpiGuid = "17efbad7-c36f-47e0-adbc-281ca1c87ed8";
             this.txtServicePartNum.EpiLabel = "lblServicePartNum";
             this.txtServicePartNum.Location = new System.Drawing.Point(135, 164);
             this.txtServicePartNum.Name = "txtServicePartNum";
@@ -190,6 +217,8 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // lblServicePartNumIsValid
             // 
+            this.lblServicePartNumIsValid.EpiGuid = "22ddf9f5-82bb-4d27-8a32-2e7c7e0378ec";
+            this.lblServicePartNumIsValid.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.lblServicePartNumIsValid.Location = new System.Drawing.Point(8, 192);
             this.lblServicePartNumIsValid.Name = "lblServicePartNumIsValid";
             this.lblServicePartNumIsValid.Size = new System.Drawing.Size(125, 20);
@@ -200,6 +229,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             this.chkServicePartNumIsValid.DBColumn = "ServicePartNumIsValid";
             this.chkServicePartNumIsValid.EpiBinding = "CrossView.ServicePartNumIsValid";
+            this.chkServicePartNumIsValid.EpiGuid = "033718dd-661b-4a1b-9595-df4b074959d0";
             this.chkServicePartNumIsValid.EpiLabel = "lblServicePartNumIsValid";
             this.chkServicePartNumIsValid.Location = new System.Drawing.Point(135, 190);
             this.chkServicePartNumIsValid.Name = "chkServicePartNumIsValid";
@@ -208,6 +238,8 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // lblSNOverride
             // 
+            this.lblSNOverride.EpiGuid = "79e83ba3-cef5-4b38-b4d6-c30a515bbc5a";
+            this.lblSNOverride.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.lblSNOverride.Location = new System.Drawing.Point(8, 218);
             this.lblSNOverride.Name = "lblSNOverride";
             this.lblSNOverride.Size = new System.Drawing.Size(125, 20);
@@ -218,6 +250,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             this.chkSNOverride.DBColumn = "SNOverride";
             this.chkSNOverride.EpiBinding = "CrossView.SNOverride";
+            this.chkSNOverride.EpiGuid = "129010ac-b3fa-4571-b60e-ba4ad57250d4";
             this.chkSNOverride.EpiLabel = "lblSNOverride";
             this.chkSNOverride.Location = new System.Drawing.Point(135, 216);
             this.chkSNOverride.Name = "chkSNOverride";
@@ -226,6 +259,8 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // lblSNPrefixExampleSuffix
             // 
+            this.lblSNPrefixExampleSuffix.EpiGuid = "ba3cb784-7b91-476b-acc0-f484f86b3a54";
+            this.lblSNPrefixExampleSuffix.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.lblSNPrefixExampleSuffix.Location = new System.Drawing.Point(8, 244);
             this.lblSNPrefixExampleSuffix.Name = "lblSNPrefixExampleSuffix";
             this.lblSNPrefixExampleSuffix.Size = new System.Drawing.Size(125, 20);
@@ -234,8 +269,10 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // txtSNPrefixExampleSuffix
             // 
+            this.txtSNPrefixExampleSuffix.AutoSize = false;
             this.txtSNPrefixExampleSuffix.DBColumn = "SNPrefixExampleSuffix";
             this.txtSNPrefixExampleSuffix.EpiBinding = "CrossView.SNPrefixExampleSuffix";
+            this.txtSNPrefixExampleSuffix.EpiGuid = "2d25c7cf-ec69-436d-aa02-eea2273b2573";
             this.txtSNPrefixExampleSuffix.EpiLabel = "lblSNPrefixExampleSuffix";
             this.txtSNPrefixExampleSuffix.Location = new System.Drawing.Point(135, 242);
             this.txtSNPrefixExampleSuffix.Name = "txtSNPrefixExampleSuffix";
@@ -244,6 +281,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry
             // 
             // serialNoDetailPanel1
             // 
+            this.serialNoDetailPanel1.EpiGuid = "d736cfb1-2fce-4c90-b320-273f797eccb3";
             this.serialNoDetailPanel1.Location = new System.Drawing.Point(300, 4);
             this.serialNoDetailPanel1.Name = "serialNoDetailPanel1";
             this.serialNoDetailPanel1.Size = new System.Drawing.Size(534, 190);
