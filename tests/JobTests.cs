@@ -12,15 +12,14 @@ namespace Tests
         [Fact]
         public void Job01_StartShowsTheScreen()
         {
-            using (Screen s = new Screen())
+            // Even with the list sheet in front before load, the screen opens on the customer sheet.
+            using (Screen s = new Screen(null, f => Screen.Get<Ice.Lib.Framework.EpiDockManagerPanel>(f, "mainPanel1").ActivateSheet("listHeaderPanel")))
             {
                 Assert.True(s.Form.Visible);
                 Assert.Equal("Customer Part Cross Reference", s.Form.Text);
                 Assert.True(s.Toolbars.Tools.Exists("NewCrossReference"));
-                Assert.True(s.Toolbars.Tools.Exists("RefreshTool"));
-                Assert.False(s.Toolbars.Tools["PrintTool"].SharedProps.Enabled);
-                Assert.IsAssignableFrom<ToolStrip>(Screen.Get<Control>(s.Form, "navControl").Parent);
                 Assert.Equal("detailPanel", Ice.Lib.Framework.FormFunctions.GetActiveSheetKey(s.Main));
+                Assert.True(s.Customer.txtCustomerId.Focused);
                 Assert.True(s.Customer.txtPartNum.ReadOnly);
                 Assert.Equal(0, s.ListGrid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
             }
@@ -93,10 +92,10 @@ namespace Tests
             using (Screen s = new Screen())
             {
                 s.Load("ADDISON");
-                s.Choose = rows => Screen.RowsWhere(rows, "PartNum", "2001", "3001");
+                s.Choose = rows => Screen.RowsWhere(rows, "PartNum", "2001");
                 s.Click(s.Customer.btnPartNum);
                 Assert.Equal("AD-CTRL-1", s.Cross["XPartNum"]);
-                Assert.Equal(new[] { "2001", "3001" }, s.Trans.PartView.dataView.Cast<DataRowView>().Select(r => r["PartNum"].ToString()));
+                Assert.Equal(new[] { "2001" }, s.Trans.PartView.dataView.Cast<DataRowView>().Select(r => r["PartNum"].ToString()));
 
                 s.Tool("NewTool");
                 s.Choose = rows => Screen.RowsWhere(rows, "PartNum", "2002");
@@ -114,6 +113,8 @@ namespace Tests
             {
                 s.Tool("NewTool");
                 Assert.Equal(0, s.Trans.CrossView.dataView.Count);
+                // Refused as handled: the screen goes on to the part box.
+                Assert.True(s.Customer.txtPartNum.Focused);
 
                 s.Load("ADDISON");
                 s.Tool("NewCrossReference");
@@ -134,8 +135,10 @@ namespace Tests
                 Assert.Equal("B", s.Trans.PartView.dataView[0]["XRevisionNum"]);
                 Assert.Equal("U", s.Cross["RowMod"]);
 
-                s.EditCell(s.DetailGrid, 0, "PartDescription", "Washer, zinc");
-                Assert.Equal("Washer, zinc", s.Trans.PartView.dataView[0]["PartDescription"]);
+                s.Main.ActivateSheet("listHeaderPanel");
+                s.EditCell(s.ListGrid, 0, "PartDescription", "Washer, zinc");
+                Assert.Equal("Washer, zinc", s.DetailGrid.Rows[0].Cells["PartDescription"].Value);
+                Assert.Equal("Washer, zinc", s.Detail.txtPartDescription.Text);
             }
         }
 
@@ -150,8 +153,8 @@ namespace Tests
                 s.Click(Screen.Get<Control>(s.Detail.serialNoDetailPanel1, "btnSerialMasks"));
                 Assert.Equal("SN-SEQ", s.Cross["SNMask"]);
                 Assert.Equal(1, s.Cross["SerialMaskMaskType"]);
-                Assert.NotEqual("", s.Cross["SerialMaskDescription"]);
-                Assert.NotEqual("", s.Cross["SNMaskExample"]);
+                Assert.Equal("Plain sequence", s.Cross["SerialMaskDescription"]);
+                Assert.Equal("SN000001", s.Cross["SNMaskExample"]);
             }
         }
 

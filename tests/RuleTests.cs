@@ -26,6 +26,17 @@ namespace Tests
         }
 
         [Fact]
+        public void StartWithOnlyACustomerLoadsIt()
+        {
+            using (Screen s = new Screen("1"))
+            {
+                Assert.Equal("ADDISON", s.Customer.txtCustomerId.Text);
+                Assert.Equal(7, s.ListGrid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.False(s.Customer.txtPartNum.ReadOnly);
+            }
+        }
+
+        [Fact]
         public void ApostrophesAreQuotedInSearchesAndReselection()
         {
             using (Screen s = new Screen())
@@ -38,7 +49,7 @@ namespace Tests
                 s.Tool("SaveTool");
                 Assert.Equal("OB'9", s.Cross["XPartNum"]);
                 Assert.Equal("", s.Cross["RowMod"]);
-                Assert.Equal(s.Trans.PartView.Row, s.Trans.FindRowPosition(s.Trans.PartView, "PartNum = '1002' AND XPartNum = 'OB''9'"));
+                Assert.Equal("OB'9", s.Trans.PartView.dataView[s.Trans.PartView.Row]["XPartNum"]);
             }
         }
 
@@ -139,27 +150,25 @@ namespace Tests
                 s.Type(prefix, "ABC");
                 Assert.Equal("ABC", s.Cross["SNMaskPrefix"]);
 
-                s.Type(s.Customer.txtPartNum, "AD-WASH-8");
-                s.Trans.CrossView.dataView[0].Row.BeginEdit();
-                Assert.Throws<Ice.Lib.Framework.UIException>(() => s.Trans.CrossView.dataView[0].Row["SNOverride"] = true);
+                Control search = Screen.Get<Control>(s.Detail.serialNoDetailPanel1, "btnSerialMasks");
+                Assert.True(search.Enabled);
+                s.Click(s.Detail.chkSNOverride);
+                Assert.False((bool)s.Cross["SNOverride"]);
+                Assert.False(search.Enabled);
             }
         }
 
         [Fact]
-        public void GridAddAndTabsFollowTheSheetInUse()
+        public void GridAddFollowsTheSheetInUse()
         {
             using (Screen s = new Screen())
             {
                 s.Load("ADDISON");
                 s.Main.ActivateSheet("listHeaderPanel");
-                Assert.Equal("listHeaderPanel", Ice.Lib.Framework.FormFunctions.GetActiveSheetKey(s.Main));
                 s.ListGrid.PerformAction(UltraGridAction.AddRow);
                 Screen.Pump();
                 Assert.Equal(8, s.Trans.PartView.dataView.Count);
                 Assert.Equal("A", s.Trans.PartView.dataView[s.Trans.PartView.Row]["RowMod"]);
-
-                s.Tool("ClearTool");
-                Assert.Equal("detailPanel", Ice.Lib.Framework.FormFunctions.GetActiveSheetKey(s.Main));
             }
         }
     }

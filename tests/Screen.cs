@@ -9,6 +9,7 @@ using Erp.UI.App.CustomerPartXRefEntry;
 using Ice.Lib;
 using Ice.Lib.Framework;
 using Infragistics.Win.UltraWinToolbars;
+using Xunit;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -28,18 +29,32 @@ namespace Tests
         public Func<DataTable, int[]> Choose = rows => rows.Rows.Count > 0 ? new[] { 0 } : null;
         public readonly CustomerPartXRefForm Form;
         public readonly Transaction Trans;
+        // Set when a test picks several rows in a single-select dialog, which a user can't do.
+        private static string misuse;
 
-        public Screen(string valueIn = null)
+        /// <param name="beforeLoad">Runs on the form before it loads, as a layout the real client restores would.</param>
+        public Screen(string valueIn = null, Action<Form> beforeLoad = null)
         {
             Erp.Server.Store.Reset();
+            misuse = null;
             DialogSeam.Message = (text, caption, buttons) =>
             {
                 Messages.Add(text);
                 return Answers.Count > 0 ? Answers.Dequeue() : buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
             };
-            DialogSeam.Choose = (title, rows, multi) => Choose(rows);
+            DialogSeam.Choose = (title, rows, multi) =>
+            {
+                int[] chosen = Choose(rows);
+                if (!multi && chosen != null && chosen.Length > 1)
+                {
+                    misuse = "several rows picked in the single-select dialog " + title;
+                }
+                return chosen;
+            };
             ProcessCaller.FormLaunched += Launched.Add;
+            ProcessCaller.FormLaunched += beforeLoad;
             Form = (CustomerPartXRefForm)ProcessCaller.LaunchForm(null, "Erp.UI.CustomerPartXRefEntry", new LaunchFormOptions { ValueIn = valueIn });
+            ProcessCaller.FormLaunched -= beforeLoad;
             Trans = Get<Transaction>(Form, "trans");
             Pump();
         }
@@ -149,6 +164,7 @@ namespace Tests
             {
                 Application.DoEvents();
             }
+            Assert.True(misuse == null, misuse);
         }
 
         public void Dispose()
