@@ -141,6 +141,31 @@ namespace Tests
             Pump();
         }
 
+        /// <summary>The user presses a key in the grid (the grid's own key handling).</summary>
+        public static void Key(EpiUltraGrid grid, Keys key)
+        {
+            typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { key });
+            Pump();
+        }
+
+        /// <summary>The user clicks a cell of the grid (row -1: the column's header; no column: the row selector).</summary>
+        public static void Mouse(EpiUltraGrid grid, int row, string column, MouseButtons button = MouseButtons.Left)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column == null ? -1 : grid.Columns[column].Index, row, false);
+            MouseEventArgs args = new MouseEventArgs(button, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            Raise(grid, "OnMouseDown", args);
+            Raise(grid, "OnMouseUp", args);
+            Raise(grid, "OnMouseClick", args);
+            Pump();
+        }
+
+        /// <summary>The user types into the grid's current cell, without leaving it.</summary>
+        public static void TypeInCell(EpiUltraGrid grid, string text)
+        {
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+        }
+
         /// <summary>The user picks an item of a drop-down.</summary>
         public void Pick(Control combo, string text)
         {
