@@ -40,7 +40,6 @@ namespace Infragistics.Win.UltraWinGrid
     public enum UltraGridAction
     {
         EnterEditMode,
-        ExitEditMode,
         DeleteRows,
         AddRow
     }
@@ -216,8 +215,6 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 case UltraGridAction.EnterEditMode:
                     return (CurrentCell != null || MoveToCell(0, -1)) && BeginEdit(true);
-                case UltraGridAction.ExitEditMode:
-                    return EndEdit();
                 case UltraGridAction.DeleteRows:
                     return DeleteRowsByUser();
                 case UltraGridAction.AddRow:
@@ -457,9 +454,6 @@ namespace Infragistics.Win.UltraWinGrid
             Size = new Size(150, box.Height);
         }
 
-        // Any change of Value.
-        public event EventHandler ValueChanged;
-
         // Only when the user picks an item.
         public event EventHandler RowSelected;
 
@@ -506,24 +500,6 @@ namespace Infragistics.Win.UltraWinGrid
             set { SetValue(value, false); }
         }
 
-        public override string Text
-        {
-            get
-            {
-                var item = box == null ? null : box.SelectedItem as Item;
-                return item != null ? item.Text : Convert.ToString(value);
-            }
-            set
-            {
-                Item item = box == null ? null : box.Items.Cast<Item>()
-                    .FirstOrDefault(i => string.Equals(i.Text, value, StringComparison.OrdinalIgnoreCase));
-                if (item != null || (box != null && string.IsNullOrEmpty(value)))
-                {
-                    SetValue(item?.Value, false);
-                }
-            }
-        }
-
         // Refuses the user's picking.
         public bool ReadOnly
         {
@@ -548,11 +524,6 @@ namespace Infragistics.Win.UltraWinGrid
         {
         }
 
-        protected virtual void OnValueChanged(EventArgs e)
-        {
-            ValueChanged?.Invoke(this, e);
-        }
-
         protected virtual void OnRowSelected(EventArgs e)
         {
             RowSelected?.Invoke(this, e);
@@ -561,13 +532,8 @@ namespace Infragistics.Win.UltraWinGrid
         private void SetValue(object newValue, bool byUser)
         {
             newValue = newValue is DBNull ? null : newValue;
-            bool changed = !SameValue(value, newValue);
             value = newValue;
             SelectItemOf(newValue);
-            if (changed)
-            {
-                OnValueChanged(EventArgs.Empty);
-            }
             if (byUser)
             {
                 OnRowSelected(EventArgs.Empty);

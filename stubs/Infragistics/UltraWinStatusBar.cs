@@ -60,13 +60,6 @@ namespace Infragistics.Win.UltraWinStatusBar
             set { style = value; ShowClock(); }
         }
 
-        // The width of a Fixed panel.
-        public int Width
-        {
-            get { return Label.Width; }
-            set { Label.Width = value; }
-        }
-
         internal ToolStripStatusLabel Label { get; } = new ToolStripStatusLabel { AutoSize = false, Width = 100 };
 
         internal void ShowClock()
