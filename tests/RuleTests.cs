@@ -146,6 +146,59 @@ namespace Tests
         }
 
         [Fact]
+        public void ARefusedEntryStopsTheToolbarAction()
+        {
+            using (Screen s = new Screen())
+            {
+                s.Load("ADDISON");
+                s.Form.ActiveControl = s.Customer.txtPartNum;
+                s.Customer.txtPartNum.Text = "ZZZ";
+                s.Tool("NewTool");
+                Assert.Contains("partNotFound", s.Messages);
+                Assert.Null(s.Cross);
+            }
+        }
+
+        [Fact]
+        public void ToolShortcutsRunTheirTools()
+        {
+            using (Screen s = new Screen())
+            {
+                s.Load("ADDISON");
+                s.Type(s.Customer.txtPartNum, "AD-BOLT-8");
+                s.Type(s.Detail.txtXRevisionNum, "Z");
+                s.Press(s.Detail.txtXRevisionNum, Keys.Control | Keys.Z);
+                Assert.Equal("A", s.Cross["XRevisionNum"]);
+                s.Press(s.DetailGrid, Keys.Control | Keys.Delete);
+                Assert.Contains("deleteConfirm", s.Messages);
+            }
+        }
+
+        [Fact]
+        public void TheNewSplitButtonFaceIsToolbarNew()
+        {
+            using (Screen s = new Screen())
+            {
+                s.Load("ADDISON");
+                ToolStripSplitButton face = (ToolStripSplitButton)((ToolStrip)s.Form.Controls.Find("Standard Tools", true)[0]).Items["NewMenuTool"];
+                Assert.True(string.IsNullOrEmpty(face.Text));
+                face.PerformButtonClick();
+                Assert.Equal("A", s.Cross["RowMod"]);
+            }
+        }
+
+        [Fact]
+        public void ClosingTheFormDisposesItsTransaction()
+        {
+            using (Screen s = new Screen())
+            {
+                s.Load("ADDISON");
+                s.Form.Close();
+                Assert.Null(Screen.Get<System.Delegate>(s.Trans.CrossView, "EpiRowChanging"));
+            }
+        }
+
+        [Fact]
         public void GridAddAndTabsFollowTheSheetInUse()
         {
             using (Screen s = new Screen())

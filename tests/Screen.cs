@@ -97,6 +97,14 @@ namespace Tests
             Pump();
         }
 
+        /// <summary>The user presses keys in the control: the form's key processing sees them first.</summary>
+        public void Press(Control control, Keys keys)
+        {
+            Message msg = Message.Create(control.Handle, 0x100, (IntPtr)(int)(keys & Keys.KeyCode), IntPtr.Zero);
+            typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { msg, keys });
+            Pump();
+        }
+
         public void Click(Control button)
         {
             Raise(button, "OnClick", EventArgs.Empty);

@@ -111,6 +111,13 @@ namespace Ice.Lib.Framework
         {
         }
 
+        /// <summary>A closed screen's transaction is disposed, as the client does.</summary>
+        protected override void OnClosed(EventArgs e)
+        {
+            base.OnClosed(e);
+            epiTrans?.Dispose();
+        }
+
         private UltraToolbarsManager FindToolbarsManager()
         {
             for (Type type = GetType(); type != null; type = type.BaseType)
@@ -157,13 +164,17 @@ namespace Ice.Lib.Framework
             }
         }
 
-        /// <summary>Runs a tool as the toolbar does: the active control's value is committed first.</summary>
+        /// <summary>
+        /// Runs a tool as the toolbar does: the active box is committed first and a refusal stops the
+        /// tool (clipboard tools take its text as it is). The New split button's face is toolbar New.
+        /// </summary>
         private void OnToolClick(string key)
         {
-            EpiTextBox box = ActiveControlDeep() as EpiTextBox;
-            if (box != null)
+            key = key == "NewMenuTool" ? "NewTool" : key;
+            EpiTextBox box = key == "CutTool" || key == "CopyTool" || key == "PasteTool" ? null : ActiveControlDeep() as EpiTextBox;
+            if (box != null && !box.CommitEdit())
             {
-                box.CommitEdit();
+                return;
             }
             epiTrans.SetCurrentEvent(key == "SaveTool" ? TransactionEvent.Update : key == "DeleteTool" ? TransactionEvent.Delete : key == "NewTool" ? TransactionEvent.AddNew : TransactionEvent.None);
             try

@@ -111,8 +111,8 @@ namespace Ice.Lib.Framework
 
         internal EpiTransaction BoundTrans;
 
-        /// <summary>Validates the box as leaving it does (the toolbar commits the active box so).</summary>
-        internal void CommitEdit()
+        /// <summary>Validates the box as leaving it does (the toolbar commits the active box so); false when refused.</summary>
+        internal bool CommitEdit()
         {
             CancelEventArgs args = new CancelEventArgs();
             OnValidating(args);
@@ -120,6 +120,7 @@ namespace Ice.Lib.Framework
             {
                 OnValidated(EventArgs.Empty);
             }
+            return !args.Cancel;
         }
 
         internal bool InValidation;

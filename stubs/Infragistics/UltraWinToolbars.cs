@@ -86,8 +86,6 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         public Shortcut Shortcut { get; set; }
-        public string ToolTipText { get; set; }
-        public string Category { get; set; }
         public ToolAppearances AppearancesLarge { get; } = new ToolAppearances();
         public ToolAppearances AppearancesSmall { get; } = new ToolAppearances();
     }
@@ -121,16 +119,11 @@ namespace Infragistics.Win.UltraWinToolbars
         internal ToolsCollection Collection { get; set; }
         internal UltraToolbarsManager Manager => Collection?.Manager;
         internal ToolBase Root => Manager?.Tools[Key];
-        internal string Caption => SharedProps.Caption ?? ownProps.Caption ?? Key;
+        internal string Caption => SharedProps.Caption ?? ownProps.Caption;
 
         // As a user's click: raises the manager's ToolClick with this tool.
         public void PerformClick()
         {
-            var state = this as StateButtonTool;
-            if (state != null)
-            {
-                state.Checked = !state.Checked;
-            }
             Manager?.RaiseToolClick(this);
         }
 
@@ -149,42 +142,18 @@ namespace Infragistics.Win.UltraWinToolbars
         }
     }
 
+    // The real client's CustomizeTool: shown as a plain item.
     public class StateButtonTool : ToolBase
     {
-        private bool isChecked;
-
         public StateButtonTool(string key, string groupName) : base(key)
         {
-            GroupName = groupName;
         }
 
-        public string GroupName { get; }
         public StateButtonMenuDisplayStyle MenuDisplayStyle { get; set; }
-
-        // Shared by every instance of the key.
-        public bool Checked
-        {
-            get
-            {
-                var root = Root as StateButtonTool;
-                return root != null && root != this ? root.Checked : isChecked;
-            }
-            set
-            {
-                var root = Root as StateButtonTool;
-                if (root != null && root != this)
-                {
-                    root.Checked = value;
-                    return;
-                }
-                isChecked = value;
-                Manager?.RefreshItems();
-            }
-        }
 
         internal override ToolBase CreateInstance()
         {
-            return new StateButtonTool(Key, GroupName);
+            return new StateButtonTool(Key, null);
         }
     }
 
@@ -214,8 +183,8 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public string ControlName { get; set; }
 
-        // The control set, else the one named ControlName under the manager's container (kept, as
-        // once hosted it is no longer there).
+        // The control named ControlName under the manager's container (kept, as once hosted it is
+        // no longer there).
         public Control Control
         {
             get
@@ -227,11 +196,6 @@ namespace Infragistics.Win.UltraWinToolbars
                     control = container.Controls.Find(name, true).FirstOrDefault();
                 }
                 return control;
-            }
-            set
-            {
-                control = value;
-                Manager?.Rebuild();
             }
         }
 
@@ -281,8 +245,6 @@ namespace Infragistics.Win.UltraWinToolbars
 
     public class UltraToolbar
     {
-        private bool visible = true;
-
         public UltraToolbar(string key)
         {
             Key = key;
@@ -298,12 +260,6 @@ namespace Infragistics.Win.UltraWinToolbars
 
         // The designers' name for Tools.
         public ToolsCollection NonInheritedTools => Tools;
-
-        public bool Visible
-        {
-            get { return visible; }
-            set { visible = value; Manager?.Rebuild(); }
-        }
 
         internal UltraToolbarsManager Manager { get; set; }
     }
@@ -442,7 +398,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 }
             }
             shown.Clear();
-            foreach (var row in Toolbars.Where(t => t.Visible).GroupBy(t => t.DockedRow).OrderBy(g => g.Key))
+            foreach (var row in Toolbars.GroupBy(t => t.DockedRow).OrderBy(g => g.Key))
             {
                 var panel = new Panel { Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
                 panel.Width = area.ClientSize.Width;
@@ -518,9 +474,10 @@ namespace Infragistics.Win.UltraWinToolbars
                     target.Add(separator);
                     shown.Add(new KeyValuePair<ToolBase, ToolStripItem>(tool, separator));
                 }
+                // Before adding: a shortcut is registered as the item is added.
+                ApplyProps(tool, item);
                 target.Add(item);
                 shown.Add(new KeyValuePair<ToolBase, ToolStripItem>(tool, item));
-                ApplyProps(tool, item);
             }
         }
 
@@ -590,26 +547,15 @@ namespace Infragistics.Win.UltraWinToolbars
                 return;
             }
             item.Enabled = props.Enabled;
-            item.ToolTipText = props.ToolTipText;
             if (item is ToolStripControlHost)
             {
                 return;
             }
             item.Text = tool.Caption;
-            bool isChecked = (tool as StateButtonTool)?.Checked == true;
-            var menuItem = item as ToolStripMenuItem;
-            if (menuItem != null)
+            // The form's keys then click the item by its shortcut.
+            if (item is ToolStripMenuItem)
             {
-                menuItem.Checked = isChecked;
-                // Shown only: the keys themselves stay with the focused control (clipboard, undo).
-                if (props.Shortcut != Shortcut.None)
-                {
-                    menuItem.ShortcutKeyDisplayString = TypeDescriptor.GetConverter(typeof(Keys)).ConvertToString((Keys)props.Shortcut);
-                }
-            }
-            else if (item is ToolStripButton)
-            {
-                ((ToolStripButton)item).Checked = isChecked;
+                ((ToolStripMenuItem)item).ShortcutKeys = (Keys)props.Shortcut;
             }
         }
     }
