@@ -80,6 +80,9 @@ namespace Tests
                 Assert.Equal("AD-7781", s.Cross["XPartNum"]);
                 Assert.Equal("XPartNum", s.ListGrid.CurrentCell.OwningColumn.DataPropertyName);
                 Assert.Equal("AD-7781", s.ListGrid.CurrentCell.Value);
+                Screen.Key(s.ListGrid, Keys.Tab);
+                Screen.Key(s.ListGrid, Keys.Tab);
+                Assert.Equal("PartDescription", s.ListGrid.CurrentCell.OwningColumn.DataPropertyName);
             }
         }
 

@@ -257,7 +257,8 @@ namespace Infragistics.Win.UltraWinGrid
                 DeleteRowsByUser();
                 return true;
             }
-            bool handled = base.ProcessDataGridViewKey(e);
+            bool across = (e.KeyCode == Keys.Tab && !e.Control) || ((e.KeyCode == Keys.Left || e.KeyCode == Keys.Right) && e.Modifiers == Keys.None);
+            bool handled = across ? MoveAcross(e.KeyCode == Keys.Left || e.Shift ? -1 : 1, e.KeyCode == Keys.Tab) : base.ProcessDataGridViewKey(e);
             NoteUserColumn();
             return handled;
         }
@@ -460,6 +461,31 @@ namespace Infragistics.Win.UltraWinGrid
                 return false;
             }
             OnCellEndEdit(new DataGridViewCellEventArgs(column, row));
+            return true;
+        }
+
+        // Tab and the side arrows go to the next shown column in display order (Mono's grid steps by
+        // display index and, on a hidden column, takes the next shown one by collection index);
+        // Tab goes on to the next row.
+        private bool MoveAcross(int step, bool wrap)
+        {
+            if (CurrentCell == null)
+            {
+                return false;
+            }
+            List<DataGridViewColumn> shown = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            int column = shown.IndexOf(CurrentCell.OwningColumn) + step;
+            int row = CurrentCell.RowIndex;
+            if (column < 0 || column >= shown.Count)
+            {
+                if (!wrap || row + step < 0 || row + step >= Rows.Count)
+                {
+                    return false;
+                }
+                row += step;
+                column = step > 0 ? 0 : shown.Count - 1;
+            }
+            CurrentCell = Rows[row].Cells[shown[column].Index];
             return true;
         }
 
