@@ -58,6 +58,22 @@ namespace Tests
         }
 
         [Fact]
+        public void ToolbarSaveCommitsTheCellBeingEdited()
+        {
+            using (Screen s = new Screen())
+            {
+                s.Load("ADDISON");
+                s.Customer.principalDockPanel1.ActivateSheet("listPanel");
+                Screen.Mouse(s.DetailGrid, 2, "XRevisionNum");
+                Screen.TypeInCell(s.DetailGrid, "W");
+                s.Tool("SaveTool");
+                s.Load("DALTON");
+                s.Load("ADDISON");
+                Assert.Equal("W", s.Trans.CrossView.dataView[2]["XRevisionNum"]);
+            }
+        }
+
+        [Fact]
         public void RowSelectorMakesItsRowCurrent()
         {
             using (Screen s = new Screen())

@@ -165,14 +165,20 @@ namespace Ice.Lib.Framework
         }
 
         /// <summary>
-        /// Runs a tool as the toolbar does: the active box is committed first and a refusal stops the
-        /// tool (clipboard tools take its text as it is). The New split button's face is toolbar New.
+        /// Runs a tool as the toolbar does: the active box, or the grid cell being edited, is committed
+        /// first and a refusal stops the tool (clipboard tools take its text as it is). The New split
+        /// button's face is toolbar New.
         /// </summary>
         private void OnToolClick(string key)
         {
             key = key == "NewMenuTool" ? "NewTool" : key;
-            EpiTextBox box = key == "CutTool" || key == "CopyTool" || key == "PasteTool" ? null : ActiveControlDeep() as EpiTextBox;
-            if (box != null && !box.CommitEdit())
+            Control active = key == "CutTool" || key == "CopyTool" || key == "PasteTool" ? null : ActiveControlDeep();
+            Control grid = active;
+            while (grid != null && !(grid is EpiUltraGrid))
+            {
+                grid = grid.Parent;
+            }
+            if ((active is EpiTextBox && !((EpiTextBox)active).CommitEdit()) || (grid != null && !((EpiUltraGrid)grid).CommitUserEdit(false)))
             {
                 return;
             }

@@ -420,11 +420,11 @@ namespace Infragistics.Win.UltraWinGrid
             }));
         }
 
-        // Commits the cell being edited before the user's key, click or leaving goes on, with the grid
+        // Commits the cell being edited before the user's key, click, tool or leaving goes on, with the grid
         // out of edit mode: the handlers may refuse the value or rebuild the rows, which the grid's
         // own commit does not survive (it commits again on each rebinding). False when they refused
         // or rebuilt the rows: the key or click then ends there.
-        private bool CommitUserEdit(bool refocus)
+        internal bool CommitUserEdit(bool refocus)
         {
             DataGridViewCell cell = IsCurrentCellInEditMode ? CurrentCell : null;
             CurrencyManager manager = BoundManager();
