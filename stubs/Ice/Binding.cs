@@ -379,7 +379,7 @@ namespace Ice.Lib.Framework
                     }
                     return;
                 }
-                DataGridViewColumn column = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DataPropertyName != UserColumn).ThenBy(c => c.DisplayIndex).FirstOrDefault();
+                DataGridViewColumn column = ShownColumns().FirstOrDefault(c => c.DataPropertyName == UserColumn) ?? ShownColumns().FirstOrDefault();
                 // On that row already: only a rebuild's move away from the user's column is undone.
                 if (CurrentCell != null && CurrentCell.RowIndex == row && (IsCurrentCellInEditMode || UserColumn == null || CurrentCell.OwningColumn == column))
                 {

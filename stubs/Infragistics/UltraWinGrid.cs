@@ -473,7 +473,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 return false;
             }
-            List<DataGridViewColumn> shown = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            List<DataGridViewColumn> shown = ShownColumns().ToList();
             int column = shown.IndexOf(CurrentCell.OwningColumn) + step;
             int row = CurrentCell.RowIndex;
             if (column < 0 || column >= shown.Count)
@@ -487,6 +487,12 @@ namespace Infragistics.Win.UltraWinGrid
             }
             CurrentCell = Rows[row].Cells[shown[column].Index];
             return true;
+        }
+
+        // The shown columns in display order. (Mono's Columns.GetFirstColumn always answers null.)
+        internal IEnumerable<DataGridViewColumn> ShownColumns()
+        {
+            return Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex);
         }
 
         private void NoteUserColumn()
@@ -505,8 +511,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             if (column < 0 || column >= Columns.Count || !Columns[column].Visible)
             {
-                // (Mono's Columns.GetFirstColumn always answers null.)
-                DataGridViewColumn first = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+                DataGridViewColumn first = ShownColumns().FirstOrDefault();
                 if (first == null)
                 {
                     return false;
