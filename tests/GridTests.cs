@@ -53,7 +53,7 @@ namespace Tests
                 Screen.TypeInCell(s.ListGrid, "ZZZ");
                 Screen.Key(s.ListGrid, Keys.Tab);
                 Assert.Equal(new[] { "Part ZZZ not found." }, s.Messages.Skip(1));
-                Assert.NotEqual("ZZZ", s.ListGrid.CurrentCell.Value);
+                Assert.Equal("3001", s.ListGrid.CurrentCell.Value);
             }
         }
 
@@ -130,7 +130,7 @@ namespace Tests
                 ContextMenuStrip menu = s.DetailGrid.ContextMenuStrip;
                 Screen.Mouse(s.DetailGrid, 4, "PartNum", MouseButtons.Right);
                 menu.Show(s.DetailGrid, Point.Empty);
-                Assert.False(menu.Visible);
+                Assert.DoesNotContain(menu.Items.Cast<ToolStripItem>(), i => i.Available);
 
                 Screen.Mouse(s.DetailGrid, 2, "XPartNum", MouseButtons.Right);
                 menu.Show(s.DetailGrid, Point.Empty);

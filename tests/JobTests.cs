@@ -65,11 +65,17 @@ namespace Tests
             {
                 s.Choose = rows => Screen.RowsWhere(rows, "CustID", "ADDISON", "DALTON");
                 s.Tool("PrimarySearchTool");
+                s.Pick(s.Customer.cmbCustPartOpts, s.Customer.cmbCustPartOpts.Controls.OfType<ComboBox>().First().Items[2].ToString());
+                s.Tool("SaveTool");
                 s.Type(s.Customer.txtPartNum, "AD-7781");
                 s.Pick(Screen.Get<Control>(s.Form, "navControl"), "DALTON");
                 Assert.Equal("DALTON", s.Trans.CustID);
                 Assert.Equal(2, s.Trans.CustNum);
                 Assert.Equal(0, s.Trans.PartView.dataView.Count);
+
+                // The option saved for ADDISON stays when the user comes back to it.
+                s.Pick(Screen.Get<Control>(s.Form, "navControl"), "ADDISON");
+                Assert.Equal("A", s.Trans.CustomerView.dataView[0]["CustPartOpts"]);
             }
         }
 
@@ -105,6 +111,7 @@ namespace Tests
                 Assert.Equal("A", s.Cross["RowMod"]);
                 Assert.Equal("2002", s.Cross["PartNum"]);
                 Assert.Equal("Wire harness 12-way", s.Cross["PartPartDescription"]);
+                Assert.Equal("Wire harness 12-way", s.Cross["PartDescription"]);
             }
         }
 
@@ -119,8 +126,11 @@ namespace Tests
                 Assert.True(s.Customer.txtPartNum.Focused);
 
                 s.Load("ADDISON");
+                s.Customer.principalDockPanel1.ActivateSheet("listPanel");
                 s.Tool("NewCrossReference");
                 Assert.Equal("A", s.Cross["RowMod"]);
+                // The detail fields of the new row are shown.
+                Assert.Equal("customerPanel", Ice.Lib.Framework.FormFunctions.GetActiveSheetKey(s.Customer.principalDockPanel1));
                 Assert.Equal(1, s.Trans.CrossView.dataView.Cast<DataRowView>().Count(r => r["RowMod"].ToString() == "A"));
                 Assert.Equal("A", s.Trans.PartView.dataView[s.Trans.PartView.Row]["RowMod"]);
             }
@@ -216,7 +226,7 @@ namespace Tests
                 s.Load("ADDISON");
                 s.Type(s.Customer.txtPartNum, "AD-BOLT-8");
                 s.Type(s.Detail.txtXRevisionNum, "Z");
-                s.Tool("UndoTool");
+                s.Press(s.Detail.txtXRevisionNum, Keys.Control | Keys.Z);
                 Assert.Equal("A", s.Cross["XRevisionNum"]);
                 Assert.Equal("A", s.Detail.txtXRevisionNum.Text);
 

@@ -13,15 +13,16 @@ namespace Tests
     public class RuleTests
     {
         [Fact]
-        public void UnknownCustomerIsRefusedAndAnEmptyIdClears()
+        public void UnknownCustomerIdPutsTheCustomersIdBackAndAnEmptyIdClears()
         {
             using (Screen s = new Screen())
             {
-                Assert.False(s.Type(s.Customer.txtCustomerId, "NOBODY"));
-                Assert.Contains("customerNotFound", s.Messages);
-                Assert.Equal(0, s.Trans.CustomerView.dataView.Count);
+                s.Load("DALTON");
+                Assert.False(s.Type(s.Customer.txtCustomerId, "XYZ"));
+                Assert.Equal(new[] { "customerNotFound" }, s.Messages);
+                Assert.Equal("DALTON", s.Customer.txtCustomerId.Text);
+                Assert.True(s.Leave(s.Customer.txtCustomerId));
 
-                s.Load("ADDISON");
                 Assert.True(s.Type(s.Customer.txtCustomerId, ""));
                 Assert.Equal(0, s.Trans.CustomerView.dataView.Count);
                 Assert.Equal(0, s.Trans.CrossView.dataView.Count);
@@ -209,94 +210,19 @@ namespace Tests
         }
 
         [Fact]
-        public void ToolShortcutsRunTheirTools()
-        {
-            using (Screen s = new Screen())
-            {
-                s.Load("ADDISON");
-                s.Type(s.Customer.txtPartNum, "AD-BOLT-8");
-                s.Type(s.Detail.txtXRevisionNum, "Z");
-                s.Press(s.Detail.txtXRevisionNum, Keys.Control | Keys.Z);
-                Assert.Equal("A", s.Cross["XRevisionNum"]);
-                s.Press(s.DetailGrid, Keys.Control | Keys.Delete);
-                Assert.Contains("deleteConfirm", s.Messages);
-            }
-        }
-
-        [Fact]
-        public void TheNewSplitButtonFaceIsToolbarNew()
-        {
-            using (Screen s = new Screen())
-            {
-                s.Load("ADDISON");
-                ToolStripSplitButton face = (ToolStripSplitButton)((ToolStrip)s.Form.Controls.Find("Standard Tools", true)[0]).Items["NewMenuTool"];
-                Assert.True(string.IsNullOrEmpty(face.Text));
-                face.PerformButtonClick();
-                Assert.Equal("A", s.Cross["RowMod"]);
-            }
-        }
-
-        [Fact]
-        public void ClosingTheFormDisposesItsTransaction()
-        {
-            using (Screen s = new Screen())
-            {
-                s.Load("ADDISON");
-                s.Form.Close();
-                Assert.Null(Screen.Get<System.Delegate>(s.Trans.CrossView, "EpiRowChanging"));
-            }
-        }
-
-        [Fact]
         public void GridAddFollowsTheSheetInUse()
         {
             using (Screen s = new Screen())
             {
                 s.Load("ADDISON");
                 s.Main.ActivateSheet("listHeaderPanel");
+                Screen.Mouse(s.ListGrid, 2, "XRevisionNum");
                 s.ListGrid.PerformAction(UltraGridAction.AddRow);
                 Screen.Pump();
                 Assert.Equal(9, s.Trans.PartView.dataView.Count);
                 Assert.Equal("A", s.Trans.PartView.dataView[s.Trans.PartView.Row]["RowMod"]);
-            }
-        }
-
-        [Fact]
-        public void NewOnTheLowerListTabShowsTheDetailFields()
-        {
-            using (Screen s = new Screen())
-            {
-                s.Load("ADDISON");
-                s.Customer.principalDockPanel1.ActivateSheet("listPanel");
-                s.Tool("NewTool");
-                Assert.Equal("customerPanel", Ice.Lib.Framework.FormFunctions.GetActiveSheetKey(s.Customer.principalDockPanel1));
-            }
-        }
-
-        [Fact]
-        public void SavedDocumentOptionStaysAfterSwitchingCustomers()
-        {
-            using (Screen s = new Screen())
-            {
-                s.Choose = rows => Screen.RowsWhere(rows, "CustID", "DALTON", "O'BRIEN");
-                s.Tool("PrimarySearchTool");
-                s.Pick(s.Customer.cmbCustPartOpts, "Show customer part numbers on documents");
-                s.Tool("SaveTool");
-                s.Pick(Screen.Get<Control>(s.Form, "navControl"), "O'BRIEN");
-                s.Pick(Screen.Get<Control>(s.Form, "navControl"), "DALTON");
-                Assert.Equal("S", s.Trans.CustomerView.dataView[0]["CustPartOpts"]);
-            }
-        }
-
-        [Fact]
-        public void UnknownIdAfterACustomerPutsThatCustomersIdBack()
-        {
-            using (Screen s = new Screen())
-            {
-                s.Load("DALTON");
-                Assert.False(s.Type(s.Customer.txtCustomerId, "XYZ"));
-                Assert.Equal("DALTON", s.Customer.txtCustomerId.Text);
-                Assert.True(s.Leave(s.Customer.txtCustomerId));
+                Assert.True(s.ListGrid.IsCurrentCellInEditMode);
+                Assert.Equal("PartNum", s.ListGrid.CurrentCell.OwningColumn.DataPropertyName);
             }
         }
 

@@ -11,7 +11,7 @@ using Ice.Lib.Framework;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests
 {

@@ -1,7 +1,7 @@
 // Stand-in for the application server's customer part cross reference service and its client
 // adapter (Erp.Adapters.CustomerPartXRefAdapter): loads, part number resolution, validations, save
 // and delete, done on the in-process store. A refusal shows its reason as a server error would be;
-// the calls whose result the screen ignores (new row, delete) refuse by throwing, as the server does.
+// a delete of a mapping that is no longer stored throws, as the server does, and the screen reports it.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -81,17 +81,7 @@ namespace Erp.Adapters
         public bool GetNewCustXPrt(int custNum, string partNum, string xPartNum)
         {
             DataRow customer = Store.Customer(custNum);
-            if (customer == null)
-            {
-                throw new InvalidOperationException("Customer " + custNum + " not found.");
-            }
-
             DataRow part = string.IsNullOrEmpty(partNum) ? null : Store.Part(partNum);
-            if (part == null && !string.IsNullOrEmpty(partNum))
-            {
-                throw new InvalidOperationException("Part " + partNum + " not found.");
-            }
-
             DataTable added = Store.Mappings(Enumerable.Empty<DataRow>());
             DataRow row = added.NewRow();
             row["Company"] = customer["Company"];
@@ -334,21 +324,10 @@ namespace Erp.Adapters
             return true;
         }
 
-        /// <summary>Deletes the row's cross reference on the store and drops the row.</summary>
+        /// <summary>Deletes the row's cross reference on the store (the screen's adapterDelete calls it).</summary>
         public bool Delete(DataRow row)
         {
-            DataRowVersion version = row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default;
-            DeleteByID(new[] { row["CustNum", version], row["PartNum", version], row["XPartNum", version], row["SysRowID", version] });
-            if (row.RowState == DataRowState.Deleted)
-            {
-                row.AcceptChanges();
-            }
-            else if (row.RowState != DataRowState.Detached)
-            {
-                row.Table.Rows.Remove(row);
-            }
-
-            return true;
+            return DeleteByID(new[] { row["CustNum"], row["PartNum"], row["XPartNum"], row["SysRowID"] });
         }
 
         public bool UpdateCustPartOpts(string custID, string custPartOpts)
@@ -521,10 +500,12 @@ namespace Erp.Adapters
                     current.ProposedValue = part["PartNum"];
                 }
 
+                // A description the user did not type (empty, or the old part's) follows the part.
+                bool typed = row["PartDescription"].ToString().Length > 0 && row["PartDescription"].ToString() != row["PartPartDescription"].ToString();
                 Store.ApplyPart(row, part);
-                if (row["PartDescription"].ToString().Length == 0)
+                if (!typed)
                 {
-                    row["PartDescription"] = part["PartDescription"];
+                    Store.Set(row, "PartDescription", part["PartDescription"]);
                 }
 
                 if (!(bool)part["TrackSerialNum"] && (bool)row["SNOverride"])

@@ -156,7 +156,8 @@ namespace Infragistics.Win.UltraWinGrid
         private bool insertPending;
         private bool rowsCheckPending;
         private CurrencyManager watched;
-        private int rowsRebuilt; // counts the rebindings and the changes of the rows (not of their values)
+        // Counts the rebindings and the changes of the rows (not of their values).
+        private int rowsRebuilt;
 
         public UltraGrid()
         {
@@ -218,6 +219,12 @@ namespace Infragistics.Win.UltraWinGrid
             switch (action)
             {
                 case UltraGridAction.EnterEditMode:
+                    // On a row the screen has added (New), the edit starts in the first shown column.
+                    DataRowView added = CurrentRow == null ? null : CurrentRow.DataBoundItem as DataRowView;
+                    if (added != null && added.Row.RowState == DataRowState.Added && MoveToCell(CurrentRow.Index, -1))
+                    {
+                        NoteUserColumn();
+                    }
                     return (CurrentCell != null || MoveToCell(0, -1)) && BeginEdit(true);
                 case UltraGridAction.DeleteRows:
                     return DeleteRowsByUser();
