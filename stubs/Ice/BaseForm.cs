@@ -216,6 +216,22 @@ namespace Ice.Lib.Framework
             }
         }
 
+        /// <summary>
+        /// Activating the form again (a message box closing, say) validates nothing, as in the client.
+        /// Mono's activation selects the form's active control, a panel, anew and takes that for
+        /// leaving the box in focus, whose Validating then runs a second time: that box is first
+        /// made the form's active control, which Mono then only focuses.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            // WM_ACTIVATE, when the form becomes active and no dialog of it is open.
+            if (m.Msg == 0x0006 && m.WParam != IntPtr.Zero && Enabled && ActiveControlDeep() != null)
+            {
+                ActiveControl = ActiveControlDeep();
+            }
+            base.WndProc(ref m);
+        }
+
         private Control ActiveControlDeep()
         {
             Control control = ActiveControl;
