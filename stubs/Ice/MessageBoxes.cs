@@ -24,7 +24,29 @@ namespace Ice.Lib
                 return DialogSeam.Message(text, caption, buttons);
             }
 
-            return MessageBox.Show(text, caption, buttons, icon);
+            // Mono's box fails on the I key (its Ignore shortcut) when it has no Ignore button: that key is dropped.
+            IgnoreKeyFilter filter = new IgnoreKeyFilter();
+            if (buttons != MessageBoxButtons.AbortRetryIgnore)
+            {
+                Application.AddMessageFilter(filter);
+            }
+            try
+            {
+                return MessageBox.Show(text, caption, buttons, icon);
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(filter);
+            }
+        }
+
+        private sealed class IgnoreKeyFilter : IMessageFilter
+        {
+            // WM_CHAR of I or i.
+            public bool PreFilterMessage(ref Message m)
+            {
+                return m.Msg == 0x0102 && char.ToUpperInvariant((char)m.WParam.ToInt32()) == 'I';
+            }
         }
 
         /// <summary>Shows the string-table entries named by the keys (the keys themselves here).</summary>
