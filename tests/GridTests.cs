@@ -74,6 +74,21 @@ namespace Tests
         }
 
         [Fact]
+        public void EscapeCancelsTheCellAndTheGridKeepsTheFocus()
+        {
+            using (Screen s = new Screen())
+            {
+                s.Load("ADDISON");
+                s.Customer.principalDockPanel1.ActivateSheet("listPanel");
+                Screen.Mouse(s.DetailGrid, 2, "XRevisionNum");
+                Screen.TypeInCell(s.DetailGrid, "Z");
+                Screen.Key(s.DetailGrid, Keys.Escape);
+                Assert.Equal("", s.DetailGrid.CurrentCell.Value);
+                Assert.True(s.DetailGrid.Focused);
+            }
+        }
+
+        [Fact]
         public void RowSelectorMakesItsRowCurrent()
         {
             using (Screen s = new Screen())

@@ -144,6 +144,8 @@ namespace Tests
         {
             grid.CurrentCell = grid.Rows[row].Cells[column];
             grid.BeginEdit(true);
+            // The key that started the edit reaches the grid too, as Mono's grid hands it on.
+            Raise(grid, "OnKeyDown", new KeyEventArgs((Keys)char.ToUpperInvariant(text[0])));
             grid.EditingControl.Text = text;
             grid.EndEdit();
             Pump();
@@ -171,6 +173,8 @@ namespace Tests
         public static void TypeInCell(EpiUltraGrid grid, string text)
         {
             grid.BeginEdit(true);
+            // The key that started the edit reaches the grid too, as Mono's grid hands it on.
+            Raise(grid, "OnKeyDown", new KeyEventArgs((Keys)char.ToUpperInvariant(text[0])));
             grid.EditingControl.Text = text;
         }
 

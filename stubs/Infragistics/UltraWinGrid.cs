@@ -255,7 +255,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
-            if (e.KeyCode != Keys.Escape && !CommitUserEdit(true))
+            // The key that starts an edit by typing comes here too, once the edit has begun: it commits nothing.
+            if (e.KeyCode != Keys.Escape && !(CurrentCell != null && CurrentCell.KeyEntersEditMode(e)) && !CommitUserEdit(true))
             {
                 return true;
             }
@@ -266,6 +267,11 @@ namespace Infragistics.Win.UltraWinGrid
             }
             bool across = (e.KeyCode == Keys.Tab && !e.Control) || ((e.KeyCode == Keys.Left || e.KeyCode == Keys.Right) && e.Modifiers == Keys.None);
             bool handled = across ? MoveAcross(e.KeyCode == Keys.Left || e.Shift ? -1 : 1, e.KeyCode == Keys.Tab) : base.ProcessDataGridViewKey(e);
+            // Mono's grid drops the editor that had the focus on Escape without giving the focus back.
+            if (e.KeyCode == Keys.Escape && !Focused)
+            {
+                Focus();
+            }
             NoteUserColumn();
             return handled;
         }
