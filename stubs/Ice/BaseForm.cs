@@ -225,9 +225,10 @@ namespace Ice.Lib.Framework
         protected override void WndProc(ref Message m)
         {
             // WM_ACTIVATE, when the form becomes active and no dialog of it is open.
-            if (m.Msg == 0x0006 && m.WParam != IntPtr.Zero && Enabled && ActiveControlDeep() != null)
+            Control focused = m.Msg == 0x0006 && m.WParam != IntPtr.Zero && Enabled ? ActiveControlDeep() : null;
+            if (focused != null)
             {
-                ActiveControl = ActiveControlDeep();
+                ActiveControl = focused;
             }
             base.WndProc(ref m);
         }
