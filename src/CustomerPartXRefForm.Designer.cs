@@ -885,9 +885,13 @@ namespace Erp.UI.App.CustomerPartXRefEntry
                if (hKeys.Length > 1)
                {
                   string strPartNum = hKeys[1].ToString();
-                  string strXPartNum = hKeys[2].ToString();
                   trans.InvokeUpdateViaSearch(strCustId, hKeys[1], 0, false, true);
-                  string deleteConstraints = string.Format("PartNum = '{0}' AND XPartNum = '{1}'", strPartNum.Replace("'", "''"), strXPartNum.Replace("'", "''"));
+                  string deleteConstraints = string.Format("PartNum = '{0}'", strPartNum.Replace("'", "''"));
+                  if (hKeys.Length > 2)
+                  {
+                     string strXPartNum = hKeys[2].ToString();
+                     deleteConstraints += string.Format(" AND XPartNum = '{0}'", strXPartNum.Replace("'", "''"));
+                  }
                   int iPos = trans.FindRowPosition(trans.PartView, deleteConstraints);
                   if (iPos > -1)
                   {

@@ -1064,6 +1064,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
             }
 
             DataRow dr = this.adapter.CustomerPartXRefData.Tables[this.CrossView.dataView.Table.TableName].Rows.Find(rowKeys);
+            bool setModifiedForDelete = false;
 
             if (dr != null) {
                 // Setting this flag is only because we are deleting this data outside normal Brironix store logic
@@ -1082,6 +1083,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                 } else if (dr.RowState != DataRowState.Modified) {
                     // Bypassing the RowChanged Locking
                     dr.SetModified();
+                    setModifiedForDelete = true;
                 }
             }
 
@@ -1089,8 +1091,12 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                 // Set the current event
                 this.SetCurrentEvent(Ice.Lib.Framework.TransactionEvent.Delete);
 
-                // Confirm that the delete should occur
+                // Confirm that the delete should occur; a row flagged only for the delete goes
+                // back to unchanged when the user declines.
                 if (!this.ConfirmDelete(false)) {
+                    if (setModifiedForDelete) {
+                        dr.RejectChanges();
+                    }
                     return;
                 }
 
