@@ -143,10 +143,7 @@ namespace Tests
         public void EditCell(EpiUltraGrid grid, int row, string column, string text)
         {
             grid.CurrentCell = grid.Rows[row].Cells[column];
-            grid.BeginEdit(true);
-            // The key that started the edit reaches the grid too, as Mono's grid hands it on.
-            Raise(grid, "OnKeyDown", new KeyEventArgs((Keys)char.ToUpperInvariant(text[0])));
-            grid.EditingControl.Text = text;
+            TypeInCell(grid, text);
             grid.EndEdit();
             Pump();
         }
