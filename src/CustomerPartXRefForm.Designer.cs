@@ -733,9 +733,9 @@ namespace Erp.UI.App.CustomerPartXRefEntry
 
       protected override void OnClickNew(string newButtonText)
       {
-         string buttonTextlwr = newButtonText.ToUpper();
+         string buttonTextUpper = newButtonText.ToUpper();
 
-         if (buttonTextlwr == "NEWCROSSREFERENCE")
+         if (buttonTextUpper == "NEWCROSSREFERENCE")
          {
             if (FormFunctions.GetActiveSheetKey(this.mainPanel1)
                              .Equals("listHeaderPanel", StringComparison.InvariantCultureIgnoreCase) &&
@@ -886,13 +886,13 @@ namespace Erp.UI.App.CustomerPartXRefEntry
                {
                   string strPartNum = hKeys[1].ToString();
                   trans.InvokeUpdateViaSearch(strCustId, hKeys[1], 0, false, true);
-                  string deleteConstraints = string.Format("PartNum = '{0}'", strPartNum.Replace("'", "''"));
+                  string filter = string.Format("PartNum = '{0}'", strPartNum.Replace("'", "''"));
                   if (hKeys.Length > 2)
                   {
                      string strXPartNum = hKeys[2].ToString();
-                     deleteConstraints += string.Format(" AND XPartNum = '{0}'", strXPartNum.Replace("'", "''"));
+                     filter += string.Format(" AND XPartNum = '{0}'", strXPartNum.Replace("'", "''"));
                   }
-                  int iPos = trans.FindRowPosition(trans.PartView, deleteConstraints);
+                  int iPos = trans.FindRowPosition(trans.PartView, filter);
                   if (iPos > -1)
                   {
                      trans.CrossView.Notify(new EpiNotifyArgs(this, iPos, EpiTransaction.NotifyType.Initialize));

@@ -148,24 +148,24 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
         }
 
         public void PartNumEnabled(object Context) {
-            ControlSettings cSettings = new ControlSettings();
-            ControlSettings cSettings2 = new ControlSettings();
+            ControlSettings buttonSettings = new ControlSettings();
+            ControlSettings partNumSettings = new ControlSettings();
             try {
                 // Part entry is only enabled once a customer ID is present on the customer row.
                 if (!string.IsNullOrEmpty(this.CustomerView.dataView[this.CustomerView.Row]["CustID"].ToString())) {
-                    cSettings.IsEnabled = true;
-                    cSettings.IsReadOnly = false;
-                    this.CrossView.SetCurrentRowPropertyManually("btnPartNum", cSettings);
-                    cSettings2.IsEnabled = true;
-                    cSettings2.IsReadOnly = false;
-                    this.CrossView.SetCurrentRowPropertyManually("PartNum", cSettings2);
+                    buttonSettings.IsEnabled = true;
+                    buttonSettings.IsReadOnly = false;
+                    this.CrossView.SetCurrentRowPropertyManually("btnPartNum", buttonSettings);
+                    partNumSettings.IsEnabled = true;
+                    partNumSettings.IsReadOnly = false;
+                    this.CrossView.SetCurrentRowPropertyManually("PartNum", partNumSettings);
                 } else {
-                    cSettings.IsEnabled = false;
-                    cSettings.IsReadOnly = true;
-                    this.CrossView.SetCurrentRowPropertyManually("btnPartNum", cSettings);
-                    cSettings2.IsEnabled = false;
-                    cSettings2.IsReadOnly = true;
-                    this.CrossView.SetCurrentRowPropertyManually("PartNum", cSettings2);
+                    buttonSettings.IsEnabled = false;
+                    buttonSettings.IsReadOnly = true;
+                    this.CrossView.SetCurrentRowPropertyManually("btnPartNum", buttonSettings);
+                    partNumSettings.IsEnabled = false;
+                    partNumSettings.IsReadOnly = true;
+                    this.CrossView.SetCurrentRowPropertyManually("PartNum", partNumSettings);
                 }
             } catch (Exception ex) {
                 Ice.Lib.ExceptionBox.Show(ex);
@@ -953,10 +953,10 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
             this.PartView.AddRowRule(PartServicePartNumSync);
 
             //Row Rule for ControlSettings in CrossView
-            RowRule CrossProductionPartNumSync2 = new RowRule("ProductionPartNum", Ice.Lib.ExtendedProps.RuleCondition.NotEqual, String.Empty);
-            CrossProductionPartNumSync2.AddAction(RuleAction.AddControlSettings(this, "CrossView.ServicePartNum", Ice.Lib.ExtendedProps.SettingStyle.Invisible));
-            CrossProductionPartNumSync2.AddAction(RuleAction.AddControlSettings(this, "CrossView.ServicePartNumIsValid", Ice.Lib.ExtendedProps.SettingStyle.Invisible));
-            this.CrossView.AddRowRule(CrossProductionPartNumSync2);
+            RowRule CrossServicePartNumSync = new RowRule("ProductionPartNum", Ice.Lib.ExtendedProps.RuleCondition.NotEqual, String.Empty);
+            CrossServicePartNumSync.AddAction(RuleAction.AddControlSettings(this, "CrossView.ServicePartNum", Ice.Lib.ExtendedProps.SettingStyle.Invisible));
+            CrossServicePartNumSync.AddAction(RuleAction.AddControlSettings(this, "CrossView.ServicePartNumIsValid", Ice.Lib.ExtendedProps.SettingStyle.Invisible));
+            this.CrossView.AddRowRule(CrossServicePartNumSync);
 
             //Row rule for ControlSettings in PartView
             RowRule PartProductionPartNumSync = new RowRule("ServicePartNum", Ice.Lib.ExtendedProps.RuleCondition.NotEqual, String.Empty);
@@ -965,10 +965,10 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
             this.PartView.AddRowRule(PartProductionPartNumSync);
 
             //Row Rule for ControlSettings in CrossView
-            RowRule CrossProductionPartNumSync1 = new RowRule("ServicePartNum", Ice.Lib.ExtendedProps.RuleCondition.NotEqual, String.Empty);
-            CrossProductionPartNumSync1.AddAction(RuleAction.AddControlSettings(this, "CrossView.ProductionPartNum", Ice.Lib.ExtendedProps.SettingStyle.Invisible));
-            CrossProductionPartNumSync1.AddAction(RuleAction.AddControlSettings(this, "CrossView.ProductionPartNumIsValid", Ice.Lib.ExtendedProps.SettingStyle.Invisible));
-            this.CrossView.AddRowRule(CrossProductionPartNumSync1);
+            RowRule CrossProductionPartNumSync = new RowRule("ServicePartNum", Ice.Lib.ExtendedProps.RuleCondition.NotEqual, String.Empty);
+            CrossProductionPartNumSync.AddAction(RuleAction.AddControlSettings(this, "CrossView.ProductionPartNum", Ice.Lib.ExtendedProps.SettingStyle.Invisible));
+            CrossProductionPartNumSync.AddAction(RuleAction.AddControlSettings(this, "CrossView.ProductionPartNumIsValid", Ice.Lib.ExtendedProps.SettingStyle.Invisible));
+            this.CrossView.AddRowRule(CrossProductionPartNumSync);
         }
         #endregion
 
@@ -1455,19 +1455,19 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                 return;
             }
 
-            string styleNum = "";
+            string custNum = "";
             string partnum = "";
 
             this.partAdapter = new Erp.Adapters.PartAdapter(this);
 
             if (this.CustomerView.dataView.Count > 0 && this.CustomerView.Row >= 0)
-                styleNum = this.CustomerView.dataView[this.CustomerView.Row]["CustNum"].ToString();
+                custNum = this.CustomerView.dataView[this.CustomerView.Row]["CustNum"].ToString();
 
             Ice.Lib.Searches.SearchOptions so = new Ice.Lib.Searches.SearchOptions(Ice.Lib.Searches.SearchMode.ShowDialog);
             so.DataSetMode = Ice.Lib.Searches.DataSetMode.RowsDataSet;
             // The search takes the customer number as text, which is empty when no customer row is
             // current.
-            so.CustomArgs.Add("CustNum", styleNum);
+            so.CustomArgs.Add("CustNum", custNum);
             so.CustomArgs.Add("PrimaryColumn", string.Empty);
             so.CustomArgs.Add("StartWith", string.Empty);
             so.CustomArgs.Add("TypeCode", string.Empty);
@@ -1482,7 +1482,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                         // Each selected part is loaded in turn. Row 0 clears and reloads, and
                         // later rows add through the list call.
                         partAdapter.PartList.AcceptChanges();
-                        this.InvokeUpdateViaSearch(styleNum, partnum, row, false, false);
+                        this.InvokeUpdateViaSearch(custNum, partnum, row, false, false);
                     }
                 }
             }
@@ -1581,8 +1581,8 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                             // PartView_EpiRowChanging, so one is subtracted to read the row.
                             string tmpPartNum = PartView.dataView[position - 1]["PartNum"].ToString();
                             string tmpXPartNum = PartView.dataView[position - 1]["XPartNum"].ToString();
-                            string filter1 = "PartNum = '" + tmpPartNum.Replace("'", "''") + "' AND XPartNum = '" + tmpXPartNum.Replace("'", "''") + "'";
-                            int crossPosition = FindRowPosition(CrossView, filter1);
+                            string filter = "PartNum = '" + tmpPartNum.Replace("'", "''") + "' AND XPartNum = '" + tmpXPartNum.Replace("'", "''") + "'";
+                            int crossPosition = FindRowPosition(CrossView, filter);
 
                             CrossView.Notify(new Ice.Lib.Framework.EpiNotifyArgs(this, crossPosition, Ice.Lib.Framework.EpiTransaction.NotifyType.Initialize));
                         }
