@@ -884,12 +884,12 @@ namespace Erp.UI.App.CustomerPartXRefEntry
 
                if (hKeys.Length > 1)
                {
-                  string strPartNum = hKeys[1].ToString();
+                  string strPartNum = hKeys[1];
                   trans.InvokeUpdateViaSearch(strCustId, hKeys[1], 0, false, true);
                   string filter = string.Format("PartNum = '{0}'", strPartNum.Replace("'", "''"));
                   if (hKeys.Length > 2)
                   {
-                     string strXPartNum = hKeys[2].ToString();
+                     string strXPartNum = hKeys[2];
                      filter += string.Format(" AND XPartNum = '{0}'", strXPartNum.Replace("'", "''"));
                   }
                   int iPos = trans.FindRowPosition(trans.PartView, filter);

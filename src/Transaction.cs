@@ -291,7 +291,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
             // Mappings load only when a customer matched; otherwise CustID stays empty and the
             // grids keep their contents.
             if (!string.IsNullOrEmpty(CustID)) {
-                adapterGetByID(CustNum.ToString());
+                adapterGetByID(CustNum);
                 this.CrossView.Notify(new Ice.Lib.Framework.EpiNotifyArgs(this, this.CrossView.Row, Ice.Lib.Framework.EpiTransaction.NotifyType.Initialize));
             }
         }
@@ -378,7 +378,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                 default:
                     // A copied RowMod only lands on the other grid when that row has no mark yet,
                     // so an existing "A" or "U" there is never overwritten.
-                    if (!e.Column.ColumnName.ToString().Equals("RowMod", StringComparison.InvariantCultureIgnoreCase)) {
+                    if (!e.Column.ColumnName.Equals("RowMod", StringComparison.InvariantCultureIgnoreCase)) {
                         setRowMod(e.Row);
                         if (!(this.PartView.dataView[this.PartView.Row][e.Column.ColumnName].ToString().Equals(e.ProposedValue.ToString(), StringComparison.InvariantCultureIgnoreCase))) {
                             this.PartView.dataView[this.PartView.Row][e.Column.ColumnName] = e.ProposedValue.ToString();
@@ -519,10 +519,10 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                         // nothing was chosen.
                         Hashtable ht = (Hashtable)Ice.Lib.Framework.ProcessCaller.LaunchForm(this, "Erp.UI.PartXRefSelectEntry", LFO);
                         this.multiplePartSelect = true;
-                        if (ht != null && ht[("PartNum")].ToString() != "") {
-                            partNum = ht[("PartNum")].ToString();
-                            rowGUIDPRC = Guid.Parse(ht[("RowGUID")].ToString());
-                            partType = ht[("PartType")].ToString();
+                        if (ht != null && ht["PartNum"].ToString() != "") {
+                            partNum = ht["PartNum"].ToString();
+                            rowGUIDPRC = Guid.Parse(ht["RowGUID"].ToString());
+                            partType = ht["PartType"].ToString();
 
                             // The chosen part is validated again together with the RowGUID and
                             // part type that the selection identified.
@@ -678,10 +678,10 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                         LFO.IsModal = true;
                         Hashtable ht = (Hashtable)Ice.Lib.Framework.ProcessCaller.LaunchForm(this, "Erp.UI.PartXRefSelectEntry", LFO);
                         this.multiplePartSelect = true;
-                        if (ht != null && ht[("PartNum")].ToString() != "") {
-                            partNum = ht[("PartNum")].ToString();
-                            rowGUIDPRC = Guid.Parse(ht[("RowGUID")].ToString());
-                            partType = ht[("PartType")].ToString();
+                        if (ht != null && ht["PartNum"].ToString() != "") {
+                            partNum = ht["PartNum"].ToString();
+                            rowGUIDPRC = Guid.Parse(ht["RowGUID"].ToString());
+                            partType = ht["PartType"].ToString();
 
                             if (!(this.adapter.ChangeCustXPrtPartNum(ref partNum, rowGUIDPRC, partType, ref error, ref warn, ref multiplePart))) {
                                 throw new Ice.Lib.Framework.UIException();
@@ -772,7 +772,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                     }
                     break;
                 default:
-                    if (!e.Column.ColumnName.ToString().Equals("RowMod", StringComparison.InvariantCultureIgnoreCase)) {
+                    if (!e.Column.ColumnName.Equals("RowMod", StringComparison.InvariantCultureIgnoreCase)) {
                         setRowMod(e.Row);
                         if (!(this.CrossView.dataView[this.CrossView.Row][e.Column.ColumnName].ToString().Equals(e.ProposedValue.ToString(), StringComparison.InvariantCultureIgnoreCase))) {
                             this.CrossView.dataView[this.CrossView.Row][e.Column.ColumnName] = e.ProposedValue.ToString();
@@ -1322,7 +1322,7 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                     return true;
                 }
 
-                cust = (CustomerView.dataView[CustomerView.Row]["CustNum"].ToString());
+                cust = CustomerView.dataView[CustomerView.Row]["CustNum"].ToString();
 
                 cust = string.IsNullOrEmpty(cust) ? "" : cust;
                 // A lookup runs only when the typed part differs from the current one; an empty
@@ -1380,8 +1380,6 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                     // An unknown ID puts the current customer's ID back into the box and rejects
                     // the entry.
                     tb.Text = this.CustID;
-                    Ice.Lib.Framework.EpiString.DialogInfo dialogInfo = Ice.Lib.Framework.EpiString.GetDialogInfo("customerNotFound");
-
                     Ice.Lib.EpiMessageBox.ShowLocale("customerNotFound", "customerNotFound_title", MessageBoxButtons.OK, MessageBoxIcon.None);
                     return false;
                 }
@@ -1489,11 +1487,9 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
         }
 
         public void FindPart(string custNum, string partnum, out string part) {
-            string filter = string.Empty;
             bool multiplePart = false;
             Guid rowGUIDPRC = Guid.Empty;
             string partType = "";
-            string oPart = string.Empty;
             part = string.Empty;
             // Once a part was picked from the selection form, that choice is returned as is, so
             // the form does not open a second time.
@@ -1515,10 +1511,10 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                 LFO.IsModal = true;
                 Hashtable ht = (Hashtable)Ice.Lib.Framework.ProcessCaller.LaunchForm(this, "Erp.UI.PartXRefSelectEntry", LFO);
                 this.multiplePartSelect = true;
-                if (ht != null && ht[("PartNum")].ToString() != "") {
-                    part = ht[("PartNum")].ToString();
-                    rowGUIDPRC = Guid.Parse(ht[("RowGUID")].ToString());
-                    partType = ht[("PartType")].ToString();
+                if (ht != null && ht["PartNum"].ToString() != "") {
+                    part = ht["PartNum"].ToString();
+                    rowGUIDPRC = Guid.Parse(ht["RowGUID"].ToString());
+                    partType = ht["PartType"].ToString();
 
 
                 }
@@ -1546,8 +1542,6 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
             // the selection flag is released afterwards.
             if (this.isNewRow(this.PartView)) {
                 if (string.IsNullOrEmpty(rPartNum)) {
-                    Ice.Lib.Framework.EpiString.DialogInfo dialogInfo = Ice.Lib.Framework.EpiString.GetDialogInfo("partNotFound");
-
                     Ice.Lib.EpiMessageBox.ShowLocale("partNotFound", "partNotFound_title", MessageBoxButtons.OK, MessageBoxIcon.None);
                     undo(true);
                     return;
@@ -1746,7 +1740,6 @@ namespace Erp.UI.App.CustomerPartXRefEntry {
                         FindPart(CustNum.ToString(),part,out partNum);
 
                         if (string.IsNullOrEmpty(partNum)) {
-                            Ice.Lib.Framework.EpiString.DialogInfo dialogInfo = Ice.Lib.Framework.EpiString.GetDialogInfo("partNotFound");
                             Ice.Lib.EpiMessageBox.ShowLocale("partNotFound", "partNotFound_title", MessageBoxButtons.OK, MessageBoxIcon.None);
                             undo(true);
                         } else {

@@ -8,16 +8,5 @@ namespace Ice.Lib.Framework
         {
             return key;
         }
-
-        public static DialogInfo GetDialogInfo(string key)
-        {
-            return new DialogInfo { Text = key, Caption = key };
-        }
-
-        public class DialogInfo
-        {
-            public string Text { get; set; }
-            public string Caption { get; set; }
-        }
     }
 }
