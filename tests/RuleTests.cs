@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The rules, branches and refusals the jobs rest on.</summary>
+    /// <summary>The rules, branches and refusals those tasks rest on.</summary>
     public class RuleTests
     {
         [Fact]

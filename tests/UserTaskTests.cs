@@ -6,11 +6,11 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>One test per job of the screen, driven through its own code as the program joins it.</summary>
-    public class JobTests
+    /// <summary>One test per task a user does on the screen, driven through its own code as the program joins it.</summary>
+    public class UserTaskTests
     {
         [Fact]
-        public void Job01_StartShowsTheScreen()
+        public void StartShowsTheScreen()
         {
             // Even with the list sheet in front before load, the screen opens on the customer sheet.
             using (Screen s = new Screen(null, f => Screen.Get<Ice.Lib.Framework.EpiDockManagerPanel>(f, "mainPanel1").ActivateSheet("listHeaderPanel")))
@@ -26,7 +26,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job02_TypingACustomerIdLoadsItsMappings()
+        public void TypingACustomerIdLoadsItsMappings()
         {
             using (Screen s = new Screen())
             {
@@ -42,7 +42,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job03_CustomerSearchMakesTheFirstChosenCurrentAndListsAll()
+        public void CustomerSearchMakesTheFirstChosenCurrentAndListsAll()
         {
             using (Screen s = new Screen())
             {
@@ -59,7 +59,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job04_NavigationComboSwitchesTheCustomer()
+        public void NavigationComboSwitchesTheCustomer()
         {
             using (Screen s = new Screen())
             {
@@ -80,7 +80,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job05_TypingACustomerPartNumberFindsItsPartsMappings()
+        public void TypingACustomerPartNumberFindsItsPartsMappings()
         {
             using (Screen s = new Screen())
             {
@@ -93,7 +93,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job06_PartSearchOffersUnmappedPartsOrFillsTheNewRow()
+        public void PartSearchOffersUnmappedPartsOrFillsTheNewRow()
         {
             using (Screen s = new Screen())
             {
@@ -116,7 +116,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job07_NewAddsAMarkedRowToBothGridsOnlyWithACustomer()
+        public void NewAddsAMarkedRowToBothGridsOnlyWithACustomer()
         {
             using (Screen s = new Screen())
             {
@@ -137,7 +137,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job08_AnEditInOneGridShowsInTheOther()
+        public void AnEditInOneGridShowsInTheOther()
         {
             using (Screen s = new Screen())
             {
@@ -155,7 +155,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job09_SerialMaskSearchFillsTheMask()
+        public void SerialMaskSearchFillsTheMask()
         {
             using (Screen s = new Screen())
             {
@@ -171,7 +171,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job10_ChangedDocumentOptionIsSavedForTheCustomer()
+        public void ChangedDocumentOptionIsSavedForTheCustomer()
         {
             using (Screen s = new Screen())
             {
@@ -185,7 +185,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job11_SaveStoresTheMappingAndReselectsIt()
+        public void SaveStoresTheMappingAndReselectsIt()
         {
             using (Screen s = new Screen())
             {
@@ -204,7 +204,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job12_DeleteKeyInAGridDeletesTheSavedMapping()
+        public void DeleteKeyInAGridDeletesTheSavedMapping()
         {
             using (Screen s = new Screen())
             {
@@ -219,7 +219,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job13_UndoAndEscapeRejectPendingEdits()
+        public void UndoAndEscapeRejectPendingEdits()
         {
             using (Screen s = new Screen())
             {
@@ -237,7 +237,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job14_RefreshReloadsFromTheServer()
+        public void RefreshReloadsFromTheServer()
         {
             using (Screen s = new Screen())
             {
@@ -252,7 +252,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job15_ClearEmptiesTheScreen()
+        public void ClearEmptiesTheScreen()
         {
             using (Screen s = new Screen())
             {
@@ -266,7 +266,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job16_SelectingARowInOneGridMovesTheOther()
+        public void SelectingARowInOneGridMovesTheOther()
         {
             using (Screen s = new Screen())
             {
@@ -282,7 +282,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job17_CustomerPartContextMenuOpensASecondScreenOnThatMapping()
+        public void CustomerPartContextMenuOpensASecondScreenOnThatMapping()
         {
             using (Screen s = new Screen())
             {
@@ -301,7 +301,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job18_ClosingOffersToSaveAndAFailedSaveKeepsTheWindow()
+        public void ClosingOffersToSaveAndAFailedSaveKeepsTheWindow()
         {
             using (Screen s = new Screen())
             {
@@ -319,7 +319,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job19_RowRulesFollowTheCurrentRow()
+        public void RowRulesFollowTheCurrentRow()
         {
             using (Screen s = new Screen())
             {
