@@ -2,6 +2,7 @@
 // client adapters (Erp.Adapters), the field code lookup the combos use, and the search they share:
 // all served from the in-process store.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -102,9 +103,10 @@ namespace Erp.Adapters
         {
             int custNum;
             int.TryParse(Convert.ToString(options.CustomArgs["CustNum"]), out custNum);
+            IEnumerable<DataRow> mapped = Store.XRefsOf(custNum);
             PartListDataSet result = new PartListDataSet();
             Store.CopyInto(result.PartList, Store.Parts.Rows.Cast<DataRow>()
-                .Where(p => !(bool)p["InActive"] && !Store.XRefsOf(custNum).Any(x => Store.Same(x["PartNum"], p["PartNum"].ToString()))));
+                .Where(p => !(bool)p["InActive"] && !mapped.Any(x => Store.Same(x["PartNum"], p["PartNum"].ToString()))));
             return result;
         }
     }
